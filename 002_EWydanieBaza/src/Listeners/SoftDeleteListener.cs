@@ -1,0 +1,63 @@
+using NHibernate;
+using NHibernate.Event;
+using NHibernate.Event.Default;
+using EWydanieBaza.Interfaces;
+
+
+
+namespace EWydanieBaza.Listeners
+{
+    /// <summary>
+    /// Entities implementing ISoftDeletable with IsDeleted set are deleted at save time instead of
+    /// being inserted or updated.
+    /// </summary>
+    public class SoftDeleteListener : IPreInsertEventListener, IPreUpdateEventListener
+    {
+
+        #region Implementation of IPreInsertEventListener
+
+        public bool OnPreInsert(PreInsertEvent @event)
+        {
+            ProcessEntity(@event.Entity, @event.Session);
+
+            // False keeps the insert going; the delete is scheduled alongside it.
+            return false;
+        }
+
+        #endregion
+
+
+        #region Implementation of IPreUpdateEventListener
+
+        public bool OnPreUpdate(PreUpdateEvent @event)
+        {
+            ProcessEntity(@event.Entity, @event.Session);
+
+            return false;
+        }
+
+        #endregion
+
+
+        #region Methods
+
+        private void ProcessEntity(object entity, IEventSource session)
+        {
+            if (!(entity is ISoftDeletable))
+                return;
+
+
+            var softDeletable = (ISoftDeletable)entity;
+
+            if (!softDeletable.IsDeleted)
+                return;
+
+
+            // Deletion is requested through the same session from inside the pre-event.
+            session.Delete(entity);
+
+        }
+
+        #endregion
+    }
+}
