@@ -293,6 +293,11 @@ namespace EWydanieUstawienia
         public static string PlikPdfRozszerzenieOpis => (string) GetStringAt(0x2ea);
 
         /// <summary>
+        /// Rozszerzenie pliku XML
+        /// </summary>
+        public static string RozszerzenieXml => ".xml";
+
+        /// <summary>
         /// Pełna ścieżka bazy danych w wersji elektronicznej
         /// </summary>
         public static string PlikBazaEWydaniePelnaSciezka => Path.Combine(LokalizacjaPublikacji, Ustawienia.PlikBazaEWydanieNazwa).Replace((string) GetStringAt(0x2fe), (string) GetStringAt(0x306));

@@ -138,5 +138,35 @@ namespace TekstyProject
         /// </summary>
         public static String BladAktywacjaPrawidłowoWypelnijPole { get { return "Proszę prawidłowo wypełnić pole " + Stale.NazwaPola; } }
         #endregion
+        /// <summary>
+        /// Pytanie o zamknięcie programu
+        /// </summary>
+        public static String PytanieZamknacEWydanie { get { return "Czy chcesz zamknąć program?"; } }
+        /// <summary>
+        /// Pytanie o aktywację dla innego użytkownika niż zapisany
+        /// </summary>
+        public static String PytanieCzyAktywujDefaultowegoUzytkownika { get { return "Zmieniono użytkownika. Czy chcesz kontynuować aktywację?"; } }
+        /// <summary>
+        /// Nazwy pól formularza aktywacji
+        /// </summary>
+        public static class Tabele
+        {
+            /// <summary>
+            /// Nazwa pola użytkownika, początek
+            /// </summary>
+            public static String NazwaPoleUzytkownikAktywacjaPoczatekPola { get { return "Nr "; } }
+            /// <summary>
+            /// Nazwa pola użytkownika, koniec
+            /// </summary>
+            public static String NazwaPoleUzytkownikAktywacjaKoniecPola { get { return "prenumeraty"; } }
+            /// <summary>
+            /// Nazwa pola hasła, początek
+            /// </summary>
+            public static String NazwaPoleHasloAktywacjaPoczatekPola { get { return "Kod "; } }
+            /// <summary>
+            /// Nazwa pola hasła, koniec
+            /// </summary>
+            public static String NazwaPoleHasloAktywacjaKoniecPola { get { return "aktywacji"; } }
+        }
     }
 }

@@ -68,5 +68,31 @@ Jeżeli dane są poprawne to sprawdź czy w aplikacji wysyłkowej jest próba pr
         /// Błąd zapisu licencji
         /// </summary>
         public static String BladZapisLicencji { get { return "Wystąpił nieoczekiwany błąd przy zapisywaniu licencji do pliku"; } }
+        /// <summary>
+        /// Błąd - ścieżka kopiowania musi być ostatnią ścieżką
+        /// </summary>
+        public static String TytulSciezkaKopiowaniaMusiBycOstatniScieznia { get { return "Wybrany katalog nie może leżeć wewnątrz obecnego katalogu publikacji."; } }
+        /// <summary>
+        /// Błąd sprawdzenia wybranego katalogu i wolnego miejsca na dysku
+        /// </summary>
+        public static String BladSprawdzeniaWyboruKataloguNaPrzestrzenDyskowa { get { return "Wystąpił błąd podczas sprawdzania wybranego katalogu i wolnego miejsca na dysku."; } }
+        /// <summary>
+        /// Katalog docelowy musi istnieć
+        /// </summary>
+        public static String KatalogOwDocnieMusiBycIstnial { get { return "Katalog docelowy musi istnieć."; } }
+    }
+    /// <summary>
+    /// Napisy wiadomości o błędzie dotyczących publikacji
+    /// </summary>
+    public static class Publikacja
+    {
+        /// <summary>
+        /// Brak miejsca na dysku
+        /// </summary>
+        public static String BrakMiejscaNaDysku { get { return "Brak wystarczającej ilości miejsca na dysku "; } }
+        /// <summary>
+        /// Błąd ścieżki publikacji
+        /// </summary>
+        public static String BladSciezkaPublikacji { get { return "Nie można użyć wybranej ścieżki publikacji."; } }
     }
 }
