@@ -58,7 +58,7 @@ namespace EWydanieBaza.Entities
         }
         private int _IdProdukt;
 
-        public virtual string Name
+        public virtual string Nazwa
         {
             get { return _Name; }
             set
@@ -66,7 +66,7 @@ namespace EWydanieBaza.Entities
                 if (this._Name != value)
                 {
                     this._Name = value;
-                    NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, string>>)(x => x.Name)).Body).Member.Name);
+                    NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, string>>)(x => x.Nazwa)).Body).Member.Name);
                 }
             }
         }
@@ -170,7 +170,7 @@ namespace EWydanieBaza.Entities
         }
         private int _IdProduktRodzic;
 
-        public virtual int Year
+        public virtual int Rok
         {
             get { return _Year; }
             set
@@ -178,7 +178,7 @@ namespace EWydanieBaza.Entities
                 if (_Year != value)
                 {
                     _Year = value;
-                    NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, int>>)(x => x.Year)).Body).Member.Name);
+                    NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, int>>)(x => x.Rok)).Body).Member.Name);
                 }
             }
         }
@@ -488,7 +488,7 @@ namespace EWydanieBaza.Entities
         }
         private bool _PobieranaZDodatkami;
 
-        public virtual string Path
+        public virtual string Sciezka
         {
             get { return _Path; }
             set
@@ -496,7 +496,7 @@ namespace EWydanieBaza.Entities
                 if (this._Path != value)
                 {
                     this._Path = value;
-                    this.NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, string>>)(x => x.Path)).Body).Member.Name);
+                    this.NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, string>>)(x => x.Sciezka)).Body).Member.Name);
                 }
             }
         }
@@ -505,7 +505,7 @@ namespace EWydanieBaza.Entities
         /// <summary>
         /// Id WydawnictwoTypProduktu.Id
         /// </summary>
-        public virtual int TypeId
+        public virtual int IdTyp
         {
             get { return _TypeId; }
             set
@@ -513,7 +513,7 @@ namespace EWydanieBaza.Entities
                 if (_TypeId != value)
                 {
                     _TypeId = value;
-                    NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, int>>)(x => x.TypeId)).Body).Member.Name);
+                    NotifyPropertyChanged(((MemberExpression)((Expression<Func<Produkt, int>>)(x => x.IdTyp)).Body).Member.Name);
                 }
             }
         }
@@ -589,9 +589,9 @@ namespace EWydanieBaza.Entities
         #region Obsługa w generatorze
 
         /// <summary>
-        /// Example for Grupa 1 with Name "Wzory dokumentów Gazeta", NumerWRoku 5 and NumerCalkowity
+        /// Example for Grupa 1 with Nazwa "Wzory dokumentów Gazeta", NumerWRoku 5 and NumerCalkowity
         /// 120: the result is "Gazeta Numer 5; Numer 120; " followed by DataWydania in dd-MM-yyyy
-        /// form. Name must not be null.
+        /// form. Nazwa must not be null.
         /// </summary>
         public virtual string PelnaNazwa
         {
@@ -601,7 +601,7 @@ namespace EWydanieBaza.Entities
 
                 // The Grupa checks are separate ifs, but each tests a different value, so at most
                 // one branch applies. Any other Grupa leaves all three parts empty and the result
-                // is just the trimmed Name.
+                // is just the trimmed Nazwa.
                 if (this.Grupa == 1)
                 {
                     numer = " Numer " + this.NumerWRoku;
@@ -637,7 +637,7 @@ namespace EWydanieBaza.Entities
                 {
                     // When both the year and the number match the configured values, the number
                     // and date come from Ustawienia instead of this issue.
-                    if (this.Year == Ustawienia.GP2017 && this.NumerWRoku == Ustawienia.GPNumer)
+                    if (this.Rok == Ustawienia.GP2017 && this.NumerWRoku == Ustawienia.GPNumer)
                     {
                         numer = " Numer " + Ustawienia.NumerOstatniegoGP2017;
                         data = " " + Ustawienia.DataOstatniegoGP2017;
@@ -657,7 +657,7 @@ namespace EWydanieBaza.Entities
                     // if the list is null.
                     Produkt pNumer = this.PowiazaneProdukty.Where(p => p.Grupa == 3).First();
 
-                    if (pNumer.Year == Ustawienia.GP2017 && pNumer.NumerWRoku == Ustawienia.GPNumer)
+                    if (pNumer.Rok == Ustawienia.GP2017 && pNumer.NumerWRoku == Ustawienia.GPNumer)
                     {
                         numer = " Numer " + Ustawienia.NumerOstatniegoGP2017;
                         data = " " + Ustawienia.DataOstatniegoGP2017;
@@ -670,7 +670,7 @@ namespace EWydanieBaza.Entities
                     numerCalkowity = "; Numer " + pNumer.NumerCalkowity + ";";
                 }
 
-                return this.Name.Replace("Wzory dokumentów ", "") + numer + numerCalkowity + data;
+                return this.Nazwa.Replace("Wzory dokumentów ", "") + numer + numerCalkowity + data;
             }
         }
         #endregion
@@ -725,7 +725,7 @@ namespace EWydanieBaza.Entities
         {
             Indeks = indeks;
             IdProdukt = idProdukt;
-            Name = nazwa;
+            Nazwa = nazwa;
             NazwaSkrocona = nazwaSkrocona;
             IloscWRoku = iloscWRoku;
             Miniatura = miniatura;
@@ -733,20 +733,20 @@ namespace EWydanieBaza.Entities
             Grupa = grupa;
             PrzedrostekDopelniacza = przedrostekDopelniacza;
             IdProduktRodzic = idProduktRodzic;
-            Year = rok;
+            Rok = rok;
             NumerWRoku = numerWRoku;
             NumerCalkowity = numerCalkowity;
             DataWydania = dataWydania;
             IloscStron = iloscStron;
             PowiazaneProdukty = powiazaneProdukty;
-            // Must stay after Year = rok, because WygenerujId reads _Year. If the two lines were
+            // Must stay after Rok = rok, because WygenerujId reads _Year. If the two lines were
             // swapped, the generated Id would embed the default year 0.
             Id = WygenerujId(idProdukt, grupa, numerCalkowity);
             StatusPobrania = statusPobrania;
             PublikacjaDarmowa = publikacjaDarmowa;
             PobieranaZDodatkami = pobieranaZDodatkami;
-            Path = sciezka;
-            TypeId = idTyp;
+            Sciezka = sciezka;
+            IdTyp = idTyp;
             NazwaGrupy = nazwaGrupy;
             Artykuly = artykuly;
             ObrysowaneObrazki = obrysowaneObrazki;
@@ -757,7 +757,7 @@ namespace EWydanieBaza.Entities
         {
             Indeks = indeks;
             IdProdukt = idProdukt;
-            Name = nazwa;
+            Nazwa = nazwa;
             NazwaSkrocona = nazwaSkrocona;
             IloscWRoku = iloscWRoku;
             Miniatura = miniatura;
@@ -765,7 +765,7 @@ namespace EWydanieBaza.Entities
             Grupa = grupa;
             PrzedrostekDopelniacza = przedrostekDopelniacza;
             IdProduktRodzic = idProduktRodzic;
-            Year = rok;
+            Rok = rok;
             NumerWRoku = numerWRoku;
             NumerCalkowity = numerCalkowity;
             DataWydania = dataWydania;
@@ -775,8 +775,8 @@ namespace EWydanieBaza.Entities
             StatusPobrania = statusPobrania;
             PublikacjaDarmowa = publikacjaDarmowa;
             PobieranaZDodatkami = pobieranaZDodatkami;
-            Path = sciezka;
-            TypeId = idTyp;
+            Sciezka = sciezka;
+            IdTyp = idTyp;
             NazwaGrupy = nazwaGrupy;
             Artykuly = artykuly;
             ObrysowaneObrazki = obrysowaneObrazki;
@@ -787,7 +787,7 @@ namespace EWydanieBaza.Entities
         /// Builds an identifier only when idProdukt, grupa and numerCalkowity are all above zero.
         /// Otherwise it returns an empty string, so the caller gets "" rather than null. The text
         /// joins the three numbers and the current _Year with underscores, for example 12, 3, 45
-        /// and year 2020 give "12_3_45_2020". It reads the field, not a parameter, so Year must be
+        /// and year 2020 give "12_3_45_2020". It reads the field, not a parameter, so Rok must be
         /// assigned before this runs.
         /// </summary>
         private string WygenerujId(int idProdukt, int grupa, int numerCalkowity)
@@ -844,9 +844,9 @@ namespace EWydanieBaza.Entities
                 using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
                 {
                     p = session.QueryOver<global::EWydanieBaza.Entities.Produkt>().Where(po => po.IdProduktRodzic == idProduktRodzic)
-                                                                                 .And(po => po.Year == rok)
+                                                                                 .And(po => po.Rok == rok)
                                                                                  .And(po => po.NumerWRoku == numerWRoku)
-                                                                                 .And(po => po.TypeId == idTyp).SingleOrDefault();
+                                                                                 .And(po => po.IdTyp == idTyp).SingleOrDefault();
                 }
                 return p;
             }
@@ -872,9 +872,9 @@ namespace EWydanieBaza.Entities
             using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
             {
                 p = session.QueryOver<global::EWydanieBaza.Entities.Produkt>().Where(po => po.IdProduktRodzic == idProduktRodzic)
-                                                                             .And(po => po.Year == rok)
+                                                                             .And(po => po.Rok == rok)
                                                                              .And(po => po.NumerWRoku == numerWRoku)
-                                                                             .And(po => po.TypeId == idTyp)
+                                                                             .And(po => po.IdTyp == idTyp)
                                                                              .And(po => po.IdProdukt == idProdukt).SingleOrDefault();
             }
             return p;
@@ -906,7 +906,7 @@ namespace EWydanieBaza.Entities
                 using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
                 {
                     ilosc = session.QueryOver<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic)
-                                                                             .And(pr => pr.Year == rok)
+                                                                             .And(pr => pr.Rok == rok)
                                                                              .And(pr => pr.StatusPobrania == 1).RowCount();
                 }
             }
@@ -931,7 +931,7 @@ namespace EWydanieBaza.Entities
 
             using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
             {
-                lista = session.Query<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic && pr.Year == rok && pr.TypeId == idTyp).ToList<global::EWydanieBaza.Entities.Produkt>();
+                lista = session.Query<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic && pr.Rok == rok && pr.IdTyp == idTyp).ToList<global::EWydanieBaza.Entities.Produkt>();
                 
                 //Filtering out
                 if(idProduktRodzic != 17 && idProduktRodzic != 18)
@@ -960,7 +960,7 @@ namespace EWydanieBaza.Entities
 
             using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
             {
-                lista = session.Query<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic && pr.Year == rok && pr.TypeId == idTyp).ToList<global::EWydanieBaza.Entities.Produkt>();
+                lista = session.Query<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic && pr.Rok == rok && pr.IdTyp == idTyp).ToList<global::EWydanieBaza.Entities.Produkt>();
 
                 //Filtering out
                 if (idProduktRodzic != 17 && idProduktRodzic != 18)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NHibernate.Validator.Constraints;
 using System.ComponentModel;
 using FluentNHibernate.Mapping;
 using System.Linq.Expressions;

@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using NHibernate;
 using NHibernate.Event;
 using NHibernate.Event.Default;
@@ -33,6 +35,12 @@ namespace EWydanieBaza.Listeners
             return false;
         }
 
+        // NHibernate 5 also calls the async form; it runs the synchronous one.
+        public Task<bool> OnPreInsertAsync(PreInsertEvent @event, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(OnPreInsert(@event));
+        }
+
         #endregion
 
         #region Implementation of IPreUpdateEventListener
@@ -50,6 +58,12 @@ namespace EWydanieBaza.Listeners
                 (@event.Entity as IModifyTimeRegistrable).DataModyfikacji = dataModyfikacji;
             }
             return false;
+        }
+
+        // NHibernate 5 also calls the async form; it runs the synchronous one.
+        public Task<bool> OnPreUpdateAsync(PreUpdateEvent @event, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(OnPreUpdate(@event));
         }
 
         #endregion

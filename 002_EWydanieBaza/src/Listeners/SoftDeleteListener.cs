@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using NHibernate;
 using NHibernate.Event;
 using NHibernate.Event.Default;
@@ -24,6 +26,12 @@ namespace EWydanieBaza.Listeners
             return false;
         }
 
+        // NHibernate 5 also calls the async form; it runs the synchronous one.
+        public Task<bool> OnPreInsertAsync(PreInsertEvent @event, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(OnPreInsert(@event));
+        }
+
         #endregion
 
 
@@ -34,6 +42,12 @@ namespace EWydanieBaza.Listeners
             ProcessEntity(@event.Entity, @event.Session);
 
             return false;
+        }
+
+        // NHibernate 5 also calls the async form; it runs the synchronous one.
+        public Task<bool> OnPreUpdateAsync(PreUpdateEvent @event, CancellationToken cancellationToken)
+        {
+            return Task.FromResult(OnPreUpdate(@event));
         }
 
         #endregion

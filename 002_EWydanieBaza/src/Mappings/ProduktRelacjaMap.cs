@@ -10,8 +10,8 @@ namespace EWydanieBaza.Mappings
             // Row identity is the product pair; ProduktRelacja should override Equals and
             // GetHashCode for the composite key.
             CompositeId()
-                .KeyReference(m => m.Produkt1, "ID_Produkt")
-                .KeyReference(m => m.Produkt2, "ID_Prod_Relacje");
+                .KeyReference(m => m.Produkt1, "Produkt1Id")
+                .KeyReference(m => m.Produkt2, "Produkt2Id");
         }
     }
 }

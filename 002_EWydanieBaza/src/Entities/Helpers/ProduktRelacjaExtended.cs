@@ -1,4 +1,3 @@
-using NHibernate.Validator.Constraints;
 using System.ComponentModel;
 using FluentNHibernate.Mapping;
 using System.Linq.Expressions;

@@ -1,0 +1,8 @@
+namespace ObrysowywanieKontrolkiProject.Enums
+{
+    public enum ObrysCelLinku
+    {
+        STRONA,
+        ARTYKUL
+    }
+}

@@ -1,0 +1,10 @@
+namespace ObrysowywanieKontrolkiProject.Enums
+{
+    public enum ObrysLinkOtwieranaTresc
+    {
+        STRONA,
+        ARTYKUL,
+        GALERIA,
+        WIDEO
+    }
+}

@@ -1,0 +1,8 @@
+namespace ObrysowywanieKontrolkiProject.Enums
+{
+    public enum ObrysZrodloLinku
+    {
+        OBRAZEK,
+        INTERNA
+    }
+}

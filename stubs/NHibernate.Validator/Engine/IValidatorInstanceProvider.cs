@@ -1,0 +1,8 @@
+// Stand-in for the NHibernate.Validator library (not served by any registry here): only the members the program uses.
+namespace NHibernate.Validator.Engine
+{
+    public interface IValidatorInstanceProvider
+    {
+        IValidator Validator { get; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the NHibernate.Validator library (not served by any registry here): only the members the program uses.
+namespace NHibernate.Validator.Engine
+{
+    public enum ValidatorMode
+    {
+        UseAttribute,
+        UseExternal,
+        OverrideAttributeWithExternal,
+        OverrideExternalWithAttribute
+    }
+}
