@@ -26,7 +26,7 @@ namespace EWydanie
 		/// Hidden and repainted first so the old text never shows at the new spot; the size is
 		/// copied from the panel only after the new text has resized the labels.
 		/// </summary>
-		public void pokazChmurke(Form form, Point cursor, string tytul, string tresc)
+		public void pokazChmurke(Control form, Point cursor, string tytul, string tresc)
 		{
 			this.Visible = false;
 			this.Refresh();

@@ -8,6 +8,7 @@ namespace EWydanie
     using System.Windows.Threading;
     using MyInfoDialog;
     using TekstyProject;
+    using Bledy = TekstyProject.Bledy;
 
     internal abstract class Exe
     {

@@ -122,7 +122,7 @@ namespace EWydanie
                     if (value)
                     {
                         pictureBoxOkladka.Image = Zdjecie;
-                        pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("przekrecono_off");
+                        pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("otworz_off");
                     }
                     else
                     {
@@ -302,11 +302,11 @@ namespace EWydanie
             {
                 if (Aktywna)
                 {
-                    pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("przekrecono_on");
+                    pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("otworz_over");
                 }
                 else
                 {
-                    pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("pobierz_on");
+                    pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("pobierz_over");
                 }
             }
 
@@ -349,7 +349,7 @@ namespace EWydanie
             {
                 if (Aktywna)
                 {
-                    pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("przekrecono_off");
+                    pictureBoxEx1.Image = (Image)Properties.Resources.ResourceManager.GetObject("otworz_off");
                 }
                 else
                 {

@@ -54,12 +54,12 @@ namespace EWydanie
         public void UstawMenu(string nazwaOkna)
         {
             // The last assignment to a property inside a case decides the result, so several cases
-            // set an item twice. The net states are: regal_glowny shows Otwórz, Zamów prenumeratę
-            // and Online; regal_tytulowy shows only the back-to-title-shelf button; regal_wydan
-            // shows Idź do strony, the back-to-issues-shelf button and sepMenu1.
+            // set an item twice. The cases are the windows' Names. The net states are: OknoRegalProdukty
+            // shows Otwórz, Zamów prenumeratę and Online; OknoRegal shows only the back-to-title-shelf
+            // button; OknoKsiazka shows Idź do strony, the back-to-issues-shelf button and sepMenu1.
             switch (nazwaOkna)
             {
-                case "regal_glowny":
+                case "OknoRegalProdukty":
                     // The shelf screen is the only one that offers Otwórz.
                     buttonOtworz.Visible = true;
                     buttonDrukuj.Visible = false;
@@ -81,7 +81,7 @@ namespace EWydanie
                     sepMenu1.Visible = false;
                     sepMenu3.Visible = false;
                     break;
-                case "regal_tytulowy":
+                case "OknoRegal":
                     buttonOtworz.Visible = false;
                     buttonDrukuj.Visible = false;
                     buttonDopasujDoSzerokosci.Visible = false;
@@ -102,7 +102,7 @@ namespace EWydanie
                     sepMenu1.Visible = false;
                     sepMenu3.Visible = false;
                     break;
-                case "regal_wydan":
+                case "OknoKsiazka":
                     buttonOtworz.Visible = false;
                     buttonDrukuj.Visible = true;
                     buttonDopasujDoSzerokosci.Visible = true;
@@ -131,7 +131,7 @@ namespace EWydanie
                     buttonPelnyEkran.Visible = false;
                     sepMenu2.Visible = false;
                     break;
-                case "okno_html":
+                case "OknoStrona":
                     buttonOtworz.Visible = false;
                     buttonDrukuj.Visible = true;
                     buttonDopasujDoSzerokosci.Visible = true;

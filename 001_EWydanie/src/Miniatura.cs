@@ -124,6 +124,18 @@ namespace EWydanie
             }
         }
 
+        public int PozycjaPaska { get; set; }
+
+        public int Delta { get; set; }
+
+        /// <summary>
+        /// Marks the tile with the active-page colour, or gives it back the plain one.
+        /// </summary>
+        public void ZaznaczStrone(bool zaznacz)
+        {
+            this._zmienKolorDlaZaznaczonej(zaznacz ? Color.PeachPuff : Color.Gainsboro);
+        }
+
         public Miniatura()
         {
             // Set before InitializeComponent so a fresh tile starts as "no active page" without

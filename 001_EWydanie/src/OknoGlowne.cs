@@ -65,7 +65,7 @@ namespace EWydanie
             this.UstawMenu(string.Empty);
             this.backgroundWorker.WorkerReportsProgress = true;
             this.backgroundWorker.WorkerSupportsCancellation = true;
-            this.oknoStartowe = new OknoStartowe();
+            this.oknoStartowe = new OknoStartowe(_sciezka);
             this.sciezkaPliku = _sciezka;
 
             new AssemblyInfoProject.AssemblyInfoClass().Info(Assembly.GetExecutingAssembly());
@@ -73,7 +73,7 @@ namespace EWydanie
             EWydanie.Aktywacja.AktywacjaAplikacji aktywacjaAplikacji = new EWydanie.Aktywacja.AktywacjaAplikacji();
             // Activation info is read once here and kept for the window's lifetime. Activation
             // changes take effect through RestartujAplikacje.
-            this.aktywacjaInfo = aktywacjaAplikacji.PiAO3222JO(true);
+            this.aktywacjaInfo = aktywacjaAplikacji.PobierzInformacje(true);
 
             try
             {
@@ -224,7 +224,7 @@ namespace EWydanie
 
             try
             {
-                if (EWydanie.Rejestr.ObslugaRejestru.LYprHnicXo())
+                if (EWydanie.Rejestr.ObslugaRejestru.CzySprawdzacAutomatyczniePoUruchomieniu())
                 {
                     new EWydanie.Aktualizacja.AktualizacjaAplikacji(this).SprawdzDostepnaWersje();
                 }
@@ -260,7 +260,7 @@ namespace EWydanie
                     // holds.
                     if (czasNaSprawdzenie || !EWydanie.Rejestr.ObslugaRejestru.sdiaK90cUV())
                     {
-                        new EWydanie.Aktywacja.AktywacjaAplikacji(this).KVbOZWv2wA();
+                        new EWydanie.Aktywacja.AktywacjaAplikacji(this).UruchomSprawdzanieAktywacji();
                     }
                 }
 
@@ -334,7 +334,7 @@ namespace EWydanie
 
         public void OknoAktywacjaAplikacjiPokaz(EWydanie.Enums.TrybOknoAktywacja trybOkna)
         {
-            if (!EWydanie.Rejestr.ObslugaRejestru.grTrTeFFI5())
+            if (!EWydanie.Rejestr.ObslugaRejestru.CzySaPrawaDoRejestru())
             {
                 MyInfoDialog.MyError.Pokaz(
                     EWydanie.Teksty.Bledy.Aktywacja.AktywacjaRejestrBrakUprawnienAdministratora
@@ -397,6 +397,16 @@ namespace EWydanie
             x.TopMost = true;
             x.WindowState = FormWindowState.Maximized;
         }
+
+        public MdiClient MdiClient
+        {
+            get { return this.Controls.OfType<MdiClient>().FirstOrDefault(); }
+        }
+
+        public void PokazNotificationWindow(OknoKsiazka okno, bool pokaz)
+        {
+            this.UstawMenu(pokaz ? okno.Name : string.Empty);
+        }
         #endregion
 
         internal void ObsluzKomunikatAktywacji(EWydanie.AktywacjaWebService.KomunikatAktywacja komunikat)
@@ -406,7 +416,7 @@ namespace EWydanie
             EWydanie.Rejestr.ObslugaRejestru.VNha3FYk2E(flaga);
 
             // When the service answered but the licence is invalid, the licence is released
-            // silently. This restarts the program when BXUOXVY3Dk returns true.
+            // silently. This restarts the program when Deaktywuj returns true.
             if (komunikat.Status && !komunikat.AktywacjaAplikacjiInfo.LicencjaJestPrawidlowa)
             {
                 MyInfoDialog.MyError.Pokaz(TekstyProject.Tresci.BladAktywacjaWeryfikacjaNieprawidlowaLicencja, TekstyProject.NapisyOk.ZamknijOkno);
@@ -499,7 +509,7 @@ namespace EWydanie
         {
             // Activation info is read fresh here rather than taken from the field. The publication
             // password is the prefix joined with its KluczStart.
-            EWydanie.AktywacjaWebService.AktywacjaAplikacjiInfo info = new EWydanie.Aktywacja.AktywacjaAplikacji().PiAO3222JO(false);
+            EWydanie.AktywacjaWebService.AktywacjaAplikacjiInfo info = new EWydanie.Aktywacja.AktywacjaAplikacji().PobierzInformacje(false);
 
             this.otwartyProdukt = (Produkt)Publikacja.PobierzDaneZTempa(sciezka, Ustawienia.PlikXmlProdukt, string.Concat(SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek(), info.KluczStart), true);
 
@@ -785,7 +795,7 @@ namespace EWydanie
         internal void ZwolnijLicencje(bool trybCichy)
         {
             // Silent mode skips the administrator-rights check.
-            if (!trybCichy && !EWydanie.Rejestr.ObslugaRejestru.grTrTeFFI5())
+            if (!trybCichy && !EWydanie.Rejestr.ObslugaRejestru.CzySaPrawaDoRejestru())
             {
                 MyInfoDialog.MyError.Pokaz(
                     EWydanie.Teksty.Bledy.Aktywacja.AktywacjaRejestrBrakUprawnienAdministratora
@@ -793,7 +803,7 @@ namespace EWydanie
                 return;
             }
 
-            if (new EWydanie.Aktywacja.AktywacjaAplikacji().BXUOXVY3Dk(trybCichy))
+            if (new EWydanie.Aktywacja.AktywacjaAplikacji().Deaktywuj(trybCichy))
             {
                 RestartujAplikacje();
             }
@@ -802,7 +812,7 @@ namespace EWydanie
         internal void SprawdzLicencjeIRestartuj()
         {
             var a = new EWydanie.Aktywacja.AktywacjaAplikacji();
-            if (a.SyhOVhEMiH())
+            if (a.DeaktywujPoCichu())
             {
                 RestartujAplikacje();
             }

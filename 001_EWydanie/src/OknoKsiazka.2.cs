@@ -15,8 +15,8 @@ namespace EWydanie
     {
         #region Private methods
         /// <summary>
-        /// Handles the two ways of opening another publication. Without closing, it opens through
-        /// IvhGkR63XU only when the product's Numer is no higher than its group's DostepnyNumer;
+        /// Handles the two ways of opening another publication. Without closing, it opens the
+        /// download window only when the issue date is no later than its group's download cutoff;
         /// otherwise the user gets a message. With closing, this window is replaced by a new
         /// OknoKsiazka.
         /// </summary>
@@ -24,14 +24,14 @@ namespace EWydanie
         {
             if (!zamknijBiezacy)
             {
-                if (produkt.Numer <= produkt.Grupa.DostepnyNumer)
-                    IvhGkR63XU.OtworzPublikacje(produkt);
+                if (produkt.DataWydania <= Klasy.Mechanizmy.dataPokazPobierz(produkt.Grupa))
+                    oknoGlowne.OtworzOknoPobieraniaPublikacji(produkt);
                 else
                     MessageBox.Show("Wybrana publikacja jest niedostępna.", "Publikacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            IvhGkR63XU.ZamknijPublikacje(false, Produkt);
-            OknoKsiazka okno = new OknoKsiazka(produkt, IvhGkR63XU);
+            oknoGlowne.ZamknijPublikacje(false, Produkt);
+            OknoKsiazka okno = new OknoKsiazka(produkt, oknoGlowne);
             // The new window can already be disposed right after construction; showing it then
             // would throw, so stop here.
             if (okno.IsDisposed)
@@ -70,13 +70,13 @@ namespace EWydanie
                 iQgG34I8YX.Width = GfEGnj0L8f.Width + D96GiN8IYX.Width - K9fGTEeSoE.Width;
                 GfEGnj0L8f.Location = new Point(0, D96GiN8IYX.Location.Y);
                 D96GiN8IYX.Location = new Point(GfEGnj0L8f.Width, D96GiN8IYX.Location.Y);
-                dopasujObrazStrony(GfEGnj0L8f);
+                SkalujKontrolkiWMiniauturze(GfEGnj0L8f);
                 // At an end of the publication, the arrows that point past it are drawn at half
                 // opacity and disabled.
-                SP4lCK5OOf.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.prev, 0.5f);
-                Ymhlo3Adcy.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.strzalkaPI, 0.5f);
-                JWxlWSxBGB.Image = EWydanie.Properties.Resources.strzalkaPI_2;
-                G8SlAWwbR4.Image = EWydanie.Properties.Resources.next;
+                SP4lCK5OOf.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.strzalka_w_lewo_v2_end, 0.5f);
+                Ymhlo3Adcy.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.strzalka_w_lewo_v2, 0.5f);
+                JWxlWSxBGB.Image = EWydanie.Properties.Resources.strzalka_w_prawo_v2_end;
+                G8SlAWwbR4.Image = EWydanie.Properties.Resources.strzalka_w_prawo_v2;
             }
             else if (Strona == Produkt.IloscStron)
             {
@@ -84,11 +84,11 @@ namespace EWydanie
                 iQgG34I8YX.Width = rl8GBbVN5I.Width + D96GiN8IYX.Width - K9fGTEeSoE.Width;
                 rl8GBbVN5I.Location = new Point(F7XGSYUPN7.Width, F7XGSYUPN7.Location.Y);
                 D96GiN8IYX.Location = new Point(D96GiN8IYX.Location.X - rl8GBbVN5I.Width - F7XGSYUPN7.Width - K9fGTEeSoE.Width, D96GiN8IYX.Location.Y);
-                dopasujObrazStrony(rl8GBbVN5I);
-                SP4lCK5OOf.Image = EWydanie.Properties.Resources.prev;
-                Ymhlo3Adcy.Image = EWydanie.Properties.Resources.strzalkaPI;
-                JWxlWSxBGB.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.strzalkaPI_2, 0.5f);
-                G8SlAWwbR4.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.next, 0.5f);
+                SkalujKontrolkiWMiniauturze(rl8GBbVN5I);
+                SP4lCK5OOf.Image = EWydanie.Properties.Resources.strzalka_w_lewo_v2_end;
+                Ymhlo3Adcy.Image = EWydanie.Properties.Resources.strzalka_w_lewo_v2;
+                JWxlWSxBGB.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.strzalka_w_prawo_v2_end, 0.5f);
+                G8SlAWwbR4.Image = Klasy.Mechanizmy.ZmienPrzezroczystosc((Bitmap)EWydanie.Properties.Resources.strzalka_w_prawo_v2, 0.5f);
             }
             else
             {
@@ -102,12 +102,12 @@ namespace EWydanie
                 rl8GBbVN5I.Location = new Point(F7XGSYUPN7.Width, K9fGTEeSoE.Location.Y);
                 K9fGTEeSoE.Location = new Point(GfEGnj0L8f.Width + F7XGSYUPN7.Width, K9fGTEeSoE.Location.Y);
                 GfEGnj0L8f.Location = new Point(GfEGnj0L8f.Width + F7XGSYUPN7.Width + K9fGTEeSoE.Width, K9fGTEeSoE.Location.Y);
-                dopasujObrazStrony(rl8GBbVN5I);
-                dopasujObrazStrony(GfEGnj0L8f);
-                SP4lCK5OOf.Image = EWydanie.Properties.Resources.prev;
-                Ymhlo3Adcy.Image = EWydanie.Properties.Resources.strzalkaPI;
-                JWxlWSxBGB.Image = EWydanie.Properties.Resources.strzalkaPI_2;
-                G8SlAWwbR4.Image = EWydanie.Properties.Resources.next;
+                SkalujKontrolkiWMiniauturze(rl8GBbVN5I);
+                SkalujKontrolkiWMiniauturze(GfEGnj0L8f);
+                SP4lCK5OOf.Image = EWydanie.Properties.Resources.strzalka_w_lewo_v2_end;
+                Ymhlo3Adcy.Image = EWydanie.Properties.Resources.strzalka_w_lewo_v2;
+                JWxlWSxBGB.Image = EWydanie.Properties.Resources.strzalka_w_prawo_v2_end;
+                G8SlAWwbR4.Image = EWydanie.Properties.Resources.strzalka_w_prawo_v2;
             }
             // The counter shows the current page and the total, for example "3 / 24".
             Yv9lg9cfhH.Text = string.Format("{0} / {1}", Strona, Produkt.IloscStron);
@@ -137,8 +137,8 @@ namespace EWydanie
             Miniatura miniatura = sender as Miniatura;
             Strona = miniatura.NrStrona;
             zaznaczMiniature(miniatura, Strona);
-            // The page description and layout are reloaded only while ixQGR22JMK is not negative.
-            if (ixQGR22JMK >= 0)
+            // The page description and layout are reloaded only while strona is not negative.
+            if (strona >= 0)
             {
                 this.wczytajOpisStrony();
                 this.zmianaRozmiarowFormy();
@@ -162,15 +162,15 @@ namespace EWydanie
         {
             Miniatura miniatura = sender as Miniatura;
             // Hover marks a thumbnail on enter and clears it on leave, except the one whose
-            // AktywnaStrona equals ixQGR22JMK.
-            if (miniatura.AktywnaStrona != ixQGR22JMK)
+            // AktywnaStrona equals strona.
+            if (miniatura.AktywnaStrona != strona)
                 miniatura.ZaznaczStrone(true);
         }
 
         private void miniatura_diactivate(object sender, EventArgs e)
         {
             Miniatura miniatura = sender as Miniatura;
-            if (miniatura.AktywnaStrona != ixQGR22JMK)
+            if (miniatura.AktywnaStrona != strona)
                 miniatura.ZaznaczStrone(false);
         }
 
@@ -190,7 +190,7 @@ namespace EWydanie
                 location = Point.Empty;
             }
             if (location != Point.Empty)
-                this.bITGduD6RX.pokazChmurke(this, location, dodatek.Produkt.PelnaNazwa, string.Empty);
+                this.chmurka.pokazChmurke(this, location, dodatek.Produkt.PelnaNazwa, string.Empty);
         }
 
         protected void MiniaturaDodatek_MouseLeave(object sender, EventArgs e)
@@ -205,7 +205,7 @@ namespace EWydanie
             {
                 location = Point.Empty;
             }
-            this.bITGduD6RX.schowajChmurke(dodatek, location);
+            this.chmurka.ukryjChmurke(dodatek, location);
         }
 
         private void wczytajOpisStrony()
@@ -215,28 +215,28 @@ namespace EWydanie
             // spread, Strona or Strona + 1.
             if (this.PEmGz6lckL.Text != Strona.ToString() && this.PEmGz6lckL.Text != (Strona + 1).ToString())
                 this.PEmGz6lckL.Text = string.Empty;
-            this.ustawMiniatureStrony(rl8GBbVN5I);
-            this.ustawMiniatureStrony(GfEGnj0L8f);
-            this.rl8GBbVN5I.Visible = ixQGR22JMK != 1;
+            this.RestorePicture(rl8GBbVN5I);
+            this.RestorePicture(GfEGnj0L8f);
+            this.rl8GBbVN5I.Visible = strona != 1;
             this.GfEGnj0L8f.Visible = Strona != Produkt.IloscStron;
             // A page file path is this folder plus the page number plus the encrypted extension,
             // for example folder + "5" + extension.
-            string str = Path.Combine(Ustawienia.sciezkaWypakowanaPublikacja, Ustawienia.KatalogPublikacji + Path.DirectorySeparatorChar.ToString());
-            if (ixQGR22JMK == 1)
+            string str = Path.Combine(Ustawienia.sciezkaWypakowanaPublikacja, Ustawienia.KatalogGrafik + Path.DirectorySeparatorChar.ToString());
+            if (strona == 1)
             {
-                this.ustawObrazStrony(str + ixQGR22JMK.ToString() + Ustawienia.RozszerzenieZaszyfrowane, ixQGR22JMK, GfEGnj0L8f);
+                this.WczytajObrazek(str + strona.ToString() + Ustawienia.RozszerzenieZaszyfrowane, strona, GfEGnj0L8f);
                 return;
             }
             if (Strona == Produkt.IloscStron)
             {
-                this.ustawObrazStrony(str + ixQGR22JMK.ToString() + Ustawienia.RozszerzenieZaszyfrowane, ixQGR22JMK, rl8GBbVN5I);
+                this.WczytajObrazek(str + strona.ToString() + Ustawienia.RozszerzenieZaszyfrowane, strona, rl8GBbVN5I);
                 return;
             }
             // For a middle page, GfEGnj0L8f gets the following page and rl8GBbVN5I gets
-            // ixQGR22JMK.
+            // strona.
             int nastepnaStrona = Strona + 1;
-            this.ustawObrazStrony(str + nastepnaStrona.ToString() + Ustawienia.RozszerzenieZaszyfrowane, nastepnaStrona, GfEGnj0L8f);
-            this.ustawObrazStrony(str + ixQGR22JMK.ToString() + Ustawienia.RozszerzenieZaszyfrowane, ixQGR22JMK, rl8GBbVN5I);
+            this.WczytajObrazek(str + nastepnaStrona.ToString() + Ustawienia.RozszerzenieZaszyfrowane, nastepnaStrona, GfEGnj0L8f);
+            this.WczytajObrazek(str + strona.ToString() + Ustawienia.RozszerzenieZaszyfrowane, strona, rl8GBbVN5I);
         }
 
         #endregion

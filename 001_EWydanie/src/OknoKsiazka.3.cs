@@ -14,6 +14,7 @@ using Klasy;
 using TekstyProject;
 using System.Runtime.CompilerServices;
 using EWydanie.Enums;
+using EWydanieTypyWyliczeniowe;
 
 namespace EWydanie
 {
@@ -87,9 +88,9 @@ namespace EWydanie
                 return;
 
             // The ElementAtOrDefault check above only proves the list has at least Tag entries.
-            // First() still throws if no entry has IndeksStrony equal to Tag, so this depends on
+            // First() still throws if no entry has NumerStrony equal to Tag, so this depends on
             // entries being stored for matching pages.
-            var dostepneObrysy = Produkt.ObrysowaneObrazki.Where(o => o.IndeksStrony == (int)obrazek.Tag).First().Obrysy.GetEnumerator();
+            var dostepneObrysy = Produkt.ObrysowaneObrazki.Where(o => o.NumerStrony == (int)obrazek.Tag).First().Obrysy.GetEnumerator();
 
             try
             {
@@ -131,9 +132,9 @@ namespace EWydanie
                     || shapeControl.Obrys.Link.OtwieranaTresc == ObrysLinkOtwieranaTresc.GALERIA
                     || shapeControl.Obrys.Link.OtwieranaTresc == ObrysLinkOtwieranaTresc.WIDEO)
                 {
-                    // If no article matches IDCelu, FirstOrDefaultFromMany yields null, so .strona
+                    // If no article matches IdArtykul, FirstOrDefaultFromMany yields null, so .strona
                     // throws. The catch below then reports the link as leading nowhere.
-                    indeksStrony = Produkt.Artykuly.FirstOrDefaultFromMany(art => art.ArtykulyNastepne, a => a.NumerArtykulu == shapeControl.Obrys.Link.IDCelu).strona;
+                    indeksStrony = Produkt.Artykuly.FirstOrDefaultFromMany(art => art.powiazaneArtykuly, a => a.idArtykul == shapeControl.Obrys.Link.IdArtykul).strona;
 
                     if (indeksStrony > 0 && shapeControl.Obrys.Link.ZrodloLinku == ObrysZrodloLinku.INTERNA)
                     {
@@ -156,7 +157,7 @@ namespace EWydanie
             }
             catch (Exception w)
             {
-                MyError.Pokaz(Tekst.t001_link_nie_prowadzi_do_niczego_znanego, w.Message, Tekst.t000_nazwa_aplikacji);
+                MyError.Pokaz(Tekst.t001_link_nie_prowadzi_do_niczego_znanego.wyp_tekst(), w.Message, Tekst.t000_nazwa_aplikacji.wyp_tekst());
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -167,7 +168,7 @@ namespace EWydanie
                 // Tag is set only after decryption succeeds, so a failed load leaves the old Tag
                 // and skips link creation.
                 Image pobrany = Klasy.SzyfrowanieDeszyfrowanie.DeszyfrujZdjecie(
-                    plikZrodlowy, new AktywacjaAplikacji().PiAO3222JO(false).L2xE1O1LD0WdyuARr3X);
+                    plikZrodlowy, SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek() + new AktywacjaAplikacji().PobierzInformacje(false).KluczStart);
 
                 kontrolka.Image = pobrany;
 
@@ -175,7 +176,7 @@ namespace EWydanie
             }
             catch
             {
-                MyError.Pokaz("Nie udało się pobrać obrazka ze źródła", Tekst.t000_nazwa_aplikacji);
+                MyError.Pokaz("Nie udało się pobrać obrazka ze źródła", Tekst.t000_nazwa_aplikacji.wyp_tekst());
 
                 return;
             }
@@ -264,37 +265,37 @@ namespace EWydanie
                 // catch paths leave it as WaitCursor.
                 if (strona > Produkt.IloscStron)
                 {
-                    throw new ArgumentException(Tekst.t000_nazwa_aplikacji);
+                    throw new ArgumentException(Tekst.t000_nazwa_aplikacji.wyp_tekst());
                 }
 
                 if (strona > 0)
                 {
                     Strona = strona;
 
-                    // Thumbnails are looked up by name, which is the application name text
-                    // followed by the page number. If none is found, null is passed on.
-                    var miniatura = S8dGNdEqM8.Controls.Find(Tekst.t000_nazwa_aplikacji + Strona.ToString(), false).FirstOrDefault() as Miniatura;
+                    // Thumbnails are looked up by name, which is the page number. If none is
+                    // found, null is passed on.
+                    var miniatura = S8dGNdEqM8.Controls.Find(Strona.ToString(), false).FirstOrDefault() as Miniatura;
 
-                    QCW8KI8xkP(miniatura, Strona);
+                    zaznaczMiniature(miniatura, Strona);
 
-                    JC38BrqC18();
+                    wczytajOpisStrony();
 
-                    zML8ig2Qia();
+                    zmianaRozmiarowFormy();
                 }
                 else
                 {
-                    throw new ArgumentException(Tekst.t000_nazwa_aplikacji);
+                    throw new ArgumentException(Tekst.t000_nazwa_aplikacji.wyp_tekst());
                 }
 
                 Cursor = Cursors.Default;
             }
             catch (ArgumentException ex)
             {
-                MyError.Pokaz(ex.Message, Tekst.t000_nazwa_aplikacji);
+                MyError.Pokaz(ex.Message, Tekst.t000_nazwa_aplikacji.wyp_tekst());
             }
             catch (Exception ex)
             {
-                MyInformationDialogErrors.Dialog(Tekst.t000_nazwa_aplikacji, ex.Message, Tekst.t000_nazwa_aplikacji);
+                MyInformationDialogErrors.Dialog(Tekst.t000_nazwa_aplikacji.wyp_tekst(), ex.Message, Tekst.t000_nazwa_aplikacji.wyp_tekst());
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -317,11 +318,6 @@ namespace EWydanie
             ks.Show();
             ks.Visible = true;
             ks.WindowState = FormWindowState.Maximized;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OknoKsiazka_Load(object sender, EventArgs e)
-        {
-
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void jpg_Click(object sender, EventArgs e)
@@ -354,7 +350,7 @@ namespace EWydanie
             // The strip's visibility follows the toggle state, and the layout is then refreshed.
             buWGtBlkOB.Visible = zTSGLof8v3.Checked;
 
-            zML8ig2Qia();
+            zmianaRozmiarowFormy();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void pr1_Enter(object sender, EventArgs e)

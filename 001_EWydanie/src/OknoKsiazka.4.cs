@@ -37,7 +37,7 @@ namespace EWydanie
 
         private void ObslugaMenuSprawdz(object c,EventArgs e)
         {
-            this.WklejZdjeciaDoFlow(KtoraStrona.NASTEPNA);
+            this.WykonajSkok(KtoraStrona.NASTEPNA);
         }
 
         private void ObslugaMenuWklej(object c, EventArgs e)
@@ -76,9 +76,9 @@ namespace EWydanie
             {
                 // Only a thread that was created and is still running is aborted before the window
                 // closes.
-                if (zjWG0IQ9Du != null && zjWG0IQ9Du.IsAlive)
+                if (watek != null && watek.IsAlive)
                 {
-                    zjWG0IQ9Du.Abort();
+                    watek.Abort();
                 }
             }
             catch (ThreadAbortException)
@@ -103,7 +103,7 @@ namespace EWydanie
             }
             if (zmieniono)
             {
-                PokazStrone();
+                zmianaRozmiarowFormy();
                 // Centering runs after the page is redrawn, because it reads the control's current
                 // width.
                 PrzeliczSrodek();
@@ -189,24 +189,24 @@ namespace EWydanie
 
         private void NastepnaStrona_Click(object c, EventArgs e)
         {
-            WklejZdjeciaDoFlow(KtoraStrona.NASTEPNA);
+            WykonajSkok(KtoraStrona.NASTEPNA);
         }
 
         private void PierwszaStrona_Click(object c, EventArgs e)
         {
-            WklejZdjeciaDoFlow(KtoraStrona.PIERWSZA);
+            WykonajSkok(KtoraStrona.PIERWSZA);
 
         }
 
         private void PoprzedniaStrona_Click(object c, EventArgs e)
         {
-            WklejZdjeciaDoFlow(KtoraStrona.POPRZEDNIA);
+            WykonajSkok(KtoraStrona.POPRZEDNIA);
         }
 
 
         private void OstatniaStrona_Click(object c, EventArgs e)
         {
-            WklejZdjeciaDoFlow(KtoraStrona.OSTATNIA);
+            WykonajSkok(KtoraStrona.OSTATNIA);
         }
         /// <summary>
         /// Zdarzenie wystÄ™pujÄ…ce przed wciÅ›niÄ™ciem myszy.
@@ -216,13 +216,13 @@ namespace EWydanie
             PictureBox przycisk = (PictureBox)c;
             // The current color is saved so the release handler can put it back; a press must come
             // before a release for this to restore the right color.
-            TZOGeyv18U = przycisk.BackColor;
+            kolorTla = przycisk.BackColor;
             przycisk.BackColor = Color.WhiteSmoke;
         }
 
         private void MyszZwolnionaNadPrzyciskiem(object c, EventArgs e)
         {
-            (c as PictureBox).BackColor = TZOGeyv18U;
+            (c as PictureBox).BackColor = kolorTla;
         }
 
         private void KeyDownDlaPrzyciskow(object c, KeyEventArgs e)
@@ -232,21 +232,21 @@ namespace EWydanie
             switch(e.KeyCode)
             {
                 case Keys.Left: // "lewo"
-                    WklejZdjeciaDoFlow(KtoraStrona.POPRZEDNIA);
+                    WykonajSkok(KtoraStrona.POPRZEDNIA);
                     e.Handled = true;
                     return;
 
                 case Keys.Right: // "prawo"
-                    WklejZdjeciaDoFlow(KtoraStrona.NASTEPNA);
+                    WykonajSkok(KtoraStrona.NASTEPNA);
                     e.Handled = true;
                     return;
 
                 case Keys.End:
-                    WklejZdjeciaDoFlow(KtoraStrona.OSTATNIA);
+                    WykonajSkok(KtoraStrona.OSTATNIA);
                     e.Handled = true;
                     return;
                 case Keys.Home:
-                    WklejZdjeciaDoFlow(KtoraStrona.PIERWSZA);
+                    WykonajSkok(KtoraStrona.PIERWSZA);
                     e.Handled = true;
                     return;
                 // Up is left without setting Handled, so the control's default handling still
@@ -255,17 +255,17 @@ namespace EWydanie
                     return;
                 case Keys.A:
                     // press CTRL+A
-                    if ((Control.ModifierKeys & Keys.Control) == Keys.Control && wH4GJobyW9 != null)
+                    if ((Control.ModifierKeys & Keys.Control) == Keys.Control && panelBoczny != null)
                     {
-                        wH4GJobyW9.PokazUkryj();
+                        panelBoczny.PokazUkryj();
                         e.Handled = true;
                     }
                     return;
                 case Keys.D:
                     // press CTRL+D
-                    if ((Control.ModifierKeys & Keys.Control) == Keys.Control && pVCGhFMKut != null)
+                    if ((Control.ModifierKeys & Keys.Control) == Keys.Control && panelDodatki != null)
                     {
-                        pVCGhFMKut.PokazUkryj();
+                        panelDodatki.PokazUkryj();
                         e.Handled = true;
                     }
                     return;
@@ -296,9 +296,9 @@ namespace EWydanie
         protected override void Dispose(bool disposing)
         {
             // Only managed disposal releases this object, and only when it was created.
-            if (disposing && mwbGfLrElL != null)
+            if (disposing && components != null)
             {
-                mwbGfLrElL.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -28,7 +28,7 @@ namespace EWydanie
         {
             // The year is derived from Produkt via pobierzRok rather than passed separately,
             // keeping it consistent with the edition's number and Id.
-            listujMiniatury(Produkt.NumerCalkowity, pobierzRok(Produkt), Produkt.Id, S8dGNdEqM8);
+            WypelnijMiniatury(Produkt.NumerCalkowity, pobierzRok(Produkt), Produkt.Id, S8dGNdEqM8);
         }
     }
 }

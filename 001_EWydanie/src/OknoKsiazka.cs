@@ -4,16 +4,13 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EWydanie.Controls;
 using EWydanieBaza;
 using EWydanieBaza.Entities;
 using System.Threading;
 using Klasy;
 using EWydanie.Aktywacja;
 using EWydanieUstawienia;
-using MyInfoDialogProject;
 using System.Security.Cryptography;
-using Tools;
 
 namespace EWydanie
 {
@@ -24,34 +21,34 @@ namespace EWydanie
         private Chmurka chmurka = new Chmurka();
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.PictureBox pictureBox2;
-        private System.Windows.Forms.PictureBox pictureBox3;
-        private System.Windows.Forms.PictureBox pictureBox4;
-        private System.Windows.Forms.PictureBox pictureBox5;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.Panel panel6;
-        private System.Windows.Forms.PictureBox pictureBox6;
-        private System.Windows.Forms.PictureBox pictureBox7;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.Panel panel8;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private System.Windows.Forms.Panel panel9;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Panel panel10;
-        private System.Windows.Forms.PictureBox pictureBox8;
-        private System.Windows.Forms.PictureBox pictureBox9;
-        private System.Windows.Forms.PictureBox pictureBox10;
-        private System.Windows.Forms.PictureBox pictureBox11;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Panel FtnGKXfUr5;
+        private System.Windows.Forms.Panel iQgG34I8YX;
+        private System.Windows.Forms.PictureBox rl8GBbVN5I;
+        private System.Windows.Forms.PictureBox GfEGnj0L8f;
+        private System.Windows.Forms.PictureBox F7XGSYUPN7;
+        private System.Windows.Forms.PictureBox D96GiN8IYX;
+        private System.Windows.Forms.PictureBox K9fGTEeSoE;
+        private System.Windows.Forms.Label N6jGHb94rt;
+        private System.Windows.Forms.Panel OZuG2hv1Nb;
+        private System.Windows.Forms.CheckBox zTSGLof8v3;
+        private System.Windows.Forms.Panel IQCG9cHOiH;
+        private System.Windows.Forms.Panel buWGtBlkOB;
+        private System.Windows.Forms.Panel sK0GIOdbfb;
+        private System.Windows.Forms.PictureBox YVVGX0DWgq;
+        private System.Windows.Forms.PictureBox McfGV8wtH6;
+        private System.Windows.Forms.Panel f9uG68L03u;
+        private System.Windows.Forms.Panel iwsGZYcpkm;
+        private System.Windows.Forms.FlowLayoutPanel S8dGNdEqM8;
+        private System.Windows.Forms.Panel SmHlFHhe1D;
+        private System.Windows.Forms.Button wWHGjDf0tQ;
+        private System.Windows.Forms.TextBox PEmGz6lckL;
+        private System.Windows.Forms.Panel IpYGQIDZtj;
+        private System.Windows.Forms.PictureBox SP4lCK5OOf;
+        private System.Windows.Forms.PictureBox JWxlWSxBGB;
+        private System.Windows.Forms.PictureBox Ymhlo3Adcy;
+        private System.Windows.Forms.PictureBox G8SlAWwbR4;
+        private System.Windows.Forms.Label Yv9lg9cfhH;
+        private System.Windows.Forms.Label yuGl8b8H8F;
 
         int strona = 1;
         public int Strona
@@ -77,6 +74,7 @@ namespace EWydanie
         Color kolorTla;
         Thread watek;
         Miniatura pierwszaMiniatura;
+        Miniatura acPGMtwuM3;
         Produkt produkt;
         public Produkt Produkt
         {
@@ -120,11 +118,11 @@ namespace EWydanie
             string sciezkaLokalizacja = Ustawienia.sciezkaLokalizacjaPublikacji;
 
             // The product passed in is replaced by one read from the temp location with the
-            // activation key; the thumbnails and panels use this one, while the fallback below
+            // publication password; the thumbnails and panels use this one, while the fallback below
             // reopens the original argument.
             this.Produkt = Publikacja.PobierzDaneZTempa(
                  sciezkaLokalizacja, Ustawienia.PlikXmlProdukt
-                , new AktywacjaAplikacji().PobierzInfoOAktywacjiZTemp(false).KluczPublikacji.ToString(), false);
+                , SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek() + new AktywacjaAplikacji().PobierzInformacje(false).KluczStart, false);
 
             chmurka.Visible = false;
 
@@ -132,7 +130,7 @@ namespace EWydanie
             // window closes at once and the main window opens the product another way.
             if (Produkt != null && Produkt.IloscStron > 0)
             {
-                watek = new Thread(new ThreadStart(WczytajMiniatury));
+                watek = new Thread(new ThreadStart(odswiezMiniatury));
 
                 // As a background thread, loading does not keep the process alive after the
                 // windows close.
@@ -148,7 +146,7 @@ namespace EWydanie
                     oknoGlowne.ActiveMdiChild.Close();
                 }
 
-                oknoGlowne.OtworzProdukt(_produkt);
+                oknoGlowne.OtworzOknoPobieraniaPublikacji(_produkt);
 
                 this.Dispose();
             }
@@ -166,7 +164,7 @@ namespace EWydanie
 
             oknoGlowne.PokazNotificationWindow(this, true);
 
-            this.textBox1.Focus();
+            this.PEmGz6lckL.Focus();
         }
 
         private void PokazDodatki(object sender, EventArgs e)
@@ -208,7 +206,7 @@ namespace EWydanie
                     // Only hidden entries with group 2 lower the count; hidden entries of other
                     // groups still count, so the panel can be built even when every related
                     // product is hidden.
-                    if (EWydanieUstawienia.Ustawienia.ListaProduktowNieWyswietlaj.Contains(plik.Id))
+                    if (EWydanieUstawienia.Ustawienia.ListaProduktowNieWyswietlaj.Contains(plik.IdProdukt))
                     {
                         if (plik.Grupa == 2)
                         {
@@ -236,7 +234,7 @@ namespace EWydanie
                 // The panel is shown only if one side margin beside two page widths still holds
                 // the whole panel. For example, a 1600 wide window with boxes 300 and 100 gives
                 // (1600 - 800) / 2 = 400, which beats 230 + 20.
-                if ((oknoGlowne.Width - (pictureBox1.Width + pictureBox3.Width) * 2) / 2 > szerokoscZawartosci + szerokoscPrzycisku)
+                if ((oknoGlowne.Width - (rl8GBbVN5I.Width + F7XGSYUPN7.Width) * 2) / 2 > szerokoscZawartosci + szerokoscPrzycisku)
                 {
                     panelDodatki.Visible = true;
                 }
@@ -251,12 +249,41 @@ namespace EWydanie
 
                 panelDodatki.BringToFront();
 
-                panelDodatki.zjBtnEventHandler += new EventHandler(MiniaturaDodatek_Click);
+                panelDodatki.OnClick += new EventHandler(MiniaturaDodatek_Click);
+
+                panelDodatki.PokazDodatki();
             }
         }
 
         private void WypelnijStopki()
         {
+        }
+
+        void wyswietl(Produkt _produkt, MdiClient mdiClient)
+        {
+            // The window takes the main window's client area, and the package read next is the
+            // one of the product shown here, not of the last cover put on a shelf.
+            this.Size = mdiClient.ClientSize;
+
+            Mechanizmy.setSciezkaLokalizacjaPublikacji(_produkt, Ustawienia.RozszerzenieSpakowanegoArchiwum);
+        }
+
+        int pobierzRok(Produkt _produkt)
+        {
+            return _produkt.Rok;
+        }
+
+        void odswiezWidok()
+        {
+            this.Refresh();
+        }
+
+        void RestorePicture(PictureBox obrazek)
+        {
+            // The page box loses its link panels and its image, so it shows no page.
+            UsunKontrolkiWMiniatrze(obrazek);
+
+            obrazek.Image = null;
         }
 
         void WypelnijMiniatury(int pozycjaPaska, int delta, string info, Panel zawartoscMiniatury)
@@ -287,12 +314,12 @@ namespace EWydanie
                 #region ZdjeciaBezpieczne
 
                 string zdjecie1 = Path.Combine(EWydanieUstawienia.Ustawienia.sciezkaWypakowanaPublikacja,
-               EWydanieUstawienia.Ustawienia.nazwaPublikacji + Path.DirectorySeparatorChar)
+               EWydanieUstawienia.Ustawienia.KatalogGrafik + Path.DirectorySeparatorChar)
                                     + i + EWydanieUstawienia.Ustawienia.RozszerzenieZaszyfrowane;
 
                 // The key is read again for each page, so a key that changes mid-load applies to
                 // the pages still to come.
-                string passwordPublikacji = new AktywacjaAplikacji().PobierzInfoOAktywacjiZTemp(false).KluczPublikacji.ToString();
+                string passwordPublikacji = new AktywacjaAplikacji().PobierzInformacje(false).KluczStart;
                 
                 // The password is the fixed prefix followed by the publication key, and the
                 // encrypted file name is the page number plus the encrypted extension.
@@ -300,8 +327,8 @@ namespace EWydanie
 
                 #endregion
 
-                miniatura.OnMouseEnter += new EventHandler(Miniatura_MouseEnter);
-                miniatura.MouseLeave += new EventHandler(Miniatura_MouseLeave);
+                miniatura.OnMouseEnter += new EventHandler(miniatura_activate);
+                miniatura.MouseLeave += new EventHandler(miniatura_diactivate);
 
                 miniatura.OnClick += new EventHandler(Miniatura_Click);
                 miniatura.OnDoubleClick += new EventHandler(Miniatura_DoubleClick);
@@ -359,7 +386,7 @@ namespace EWydanie
                 return;
             }
 
-            PokazOkno(st.produkt, st.aktywna);
+            otworzProdukt(st.produkt, st.aktywna);
         }
 
         protected void MiniaturaDodatek_Click(object sender, EventArgs e)
@@ -370,7 +397,7 @@ namespace EWydanie
 
             // The product is loaded again in its own session before the window opens; if it no
             // longer exists, nothing opens.
-            using (var sesja = NHibernateSessionManager.Instance.OpenSession())
+            using (var sesja = NHibernateSessionManager.Instance.GetSession())
             {
                 this.Cursor = Cursors.WaitCursor;
 
@@ -378,7 +405,7 @@ namespace EWydanie
 
                 if (produktSporwadzony != null)
                 {
-                    PokazOkno(produktSporwadzony, ksiazka.CzyAktywny);
+                    otworzProdukt(produktSporwadzony, ksiazka.Aktywna);
                 }
 
                 this.Cursor = Cursors.Default;

@@ -30,6 +30,16 @@ namespace EWydanie
             chmurka.Visible = false;
         }
 
+        public OknoRegal(int idProduktRodzic, int rok, int idTyp)
+            : this()
+        {
+            this.idprodukt = idProduktRodzic;
+            this.rok = rok;
+            this.idTyp = idTyp;
+            przelacznikRocznik.Rok = rok;
+            UstawTytul();
+        }
+
         private void UstawTytul()
         {
             string nazwaProduktuRodzica = "";
@@ -38,7 +48,7 @@ namespace EWydanie
                 Produkt pr = Mechanizmy.listaProduktow.Where(prod => prod.IdProdukt == idprodukt).First();
                 if (pr.Grupa == 2 && pr.IdProdukt != 1)
                 {
-                    nazwaProduktuRodzica = Mechanizmy.slownikNazwWLiczbieMnogiej[pr.IdProdukt.ToString() + "," + pr.IdTyp.ToString()];
+                    nazwaProduktuRodzica = Mechanizmy.slownikNazwWLiczbieMnogiej[pr.IdProdukt.ToString() + "_" + pr.IdTyp.ToString()];
                 }
                 else
                 {
@@ -56,13 +66,13 @@ namespace EWydanie
         {
             OknoGlowne oknoGlowne = (OknoGlowne)MdiParent;
             IdProduktRodzicRok idProduktRodzicRok = new IdProduktRodzicRok(idprodukt, rok);
-            if (oknoGlowne.CzyOkladkiAktualne(idProduktRodzicRok))
+            if (oknoGlowne.CzyJestAktualizacjaOkladki(idProduktRodzicRok))
             {
                 return;
             }
             using (OknoInicjalizacjaPublikacji okno = new OknoInicjalizacjaPublikacji((OknoGlowne)MdiParent))
             {
-                okno.TrybAktualizacji = TrybAktualizacjiOkladek.Rocznik;
+                okno.TrybAktualizacji = TrybAktualizacjiOkladek.InicjalizacjaPublikacji;
                 okno.IdProduktRodzic = idprodukt;
                 okno.Rok = rok;
                 okno.ShowDialog();
@@ -76,7 +86,7 @@ namespace EWydanie
             string nazwaProduktuRodzica = "";
             if (pr.Grupa == 2 && pr.IdProdukt != 1)
             {
-                nazwaProduktuRodzica = Mechanizmy.slownikNazwWLiczbieMnogiej[pr.IdProdukt.ToString() + "," + pr.IdTyp.ToString()];
+                nazwaProduktuRodzica = Mechanizmy.slownikNazwWLiczbieMnogiej[pr.IdProdukt.ToString() + "_" + pr.IdTyp.ToString()];
             }
             else
             {

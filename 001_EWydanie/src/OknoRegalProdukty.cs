@@ -28,6 +28,13 @@ namespace EWydanie
             this.Icon = Resources.AppIcon;
             chmurka.Visible = false;
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public OknoRegalProdukty(int rok)
+            : this()
+        {
+            this.rok = rok;
+            this.przelacznikRocznik1.Rok = rok;
+        }
         private int rok;
         private bool checkStatusNaGrupie;
         private int IdPozycjiProduktu;
@@ -67,7 +74,7 @@ namespace EWydanie
                 return;
             using (Okna.OknoInicjalizacjaPublikacji publikacja = new Okna.OknoInicjalizacjaPublikacji((OknoGlowne)this.MdiParent))
             {
-                publikacja.TrybAktualizacji = TrybAktualizacjiOkladek.AktualizacjaNaTlo;
+                publikacja.TrybAktualizacji = TrybAktualizacjiOkladek.InicjalizacjaRoczniki;
                 publikacja.Rok = this.rok;
                 // ShowDialog blocks until the update window closes, so the shelves are filled only
                 // after it returns.

@@ -139,7 +139,7 @@ namespace EWydanie
 			{
 				// The decryption password is the fixed prefix followed by the activation start
 				// key.
-				AktywacjaAplikacjiInfo aktywacjaAplikacjiInfo = new AktywacjaAplikacji().PiAO3222JO(false);
+				AktywacjaAplikacjiInfo aktywacjaAplikacjiInfo = new AktywacjaAplikacji().PobierzInformacje(false);
 				string password = string.Concat(new string[]
 				{
 					SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek(),
@@ -293,11 +293,11 @@ namespace EWydanie
 				this.trackBarPowiekszenia.Value = (int)((decimal)this.trackBarPowiekszenia.Maximum * 0.8m);
 				this.UstawWymiary();
 				break;
-			case TrybOknaStrona.ROZCIAGNIETE_NA_SZEROKOSC:
+			case TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_SZEROKOSC:
 				this.trackBarPowiekszenia.Value = this.trackBarPowiekszenia.Maximum;
 				this.UstawWymiary();
 				break;
-			case TrybOknaStrona.MIESCI_SIE_W_CALOSCI:
+			case TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_WYSOKOSC:
 			{
 				int num3 = this.panelZdjecie.HorizontalScroll.Visible ? SystemInformation.HorizontalScrollBarHeight : 0;
 				// Ratio of the visible panel height to the current picture height, applied to the
@@ -308,7 +308,7 @@ namespace EWydanie
 				this.UstawWymiary();
 				break;
 			}
-			case TrybOknaStrona.POWIEKSZANIE:
+			case TrybOknaStrona.TRYB_POWIEKSZENIE:
 			{
 				// Zoom steps by 100 slider units, clamped to the slider range.
 				int wartosc = this.trackBarPowiekszenia.Value + 100;
@@ -320,7 +320,7 @@ namespace EWydanie
 				this.UstawWymiary();
 				break;
 			}
-			case TrybOknaStrona.POMNIEJSZANIE:
+			case TrybOknaStrona.TRYB_POMNIEJSZENIE:
 			{
 				int wartosc = this.trackBarPowiekszenia.Value - 100;
 				if (wartosc < this.trackBarPowiekszenia.Minimum)
@@ -331,7 +331,7 @@ namespace EWydanie
 				this.UstawWymiary();
 				break;
 			}
-			case TrybOknaStrona.ORYGINALNY_ROZMIAR:
+			case TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_BRAK:
 				new OknoPelnyEkran(this.obrazek.Image).ShowDialog();
 				break;
 			}
@@ -405,11 +405,11 @@ namespace EWydanie
 				e.Handled = true;
 				break;
 			case Keys.Add:
-				this.UstawWymiaryPublic(TrybOknaStrona.POWIEKSZANIE);
+				this.UstawWymiaryPublic(TrybOknaStrona.TRYB_POWIEKSZENIE);
 				e.Handled = true;
 				break;
 			case Keys.Subtract:
-				this.UstawWymiaryPublic(TrybOknaStrona.POMNIEJSZANIE);
+				this.UstawWymiaryPublic(TrybOknaStrona.TRYB_POMNIEJSZENIE);
 				e.Handled = true;
 				break;
 			}
@@ -645,8 +645,11 @@ namespace EWydanie
 			base.PerformLayout();
 		}
 
-		public OknoStrona()
+		public OknoStrona(int strona, Produkt produkt, string katalog)
 		{
+			this.strona = strona;
+			this.produkt = produkt;
+			this.katalogProduktu = katalog;
 			this.InitializeComponent();
 		}
 

@@ -99,7 +99,7 @@ namespace EWydanie
         {
             PictureBox grafikaCiemna = new PictureBox(); 
 
-            grafikaCiemna.Image = (Image)EWydanie.Properties.Resources.powrot_b;
+            grafikaCiemna.Image = (Image)EWydanie.Properties.Resources.powrot_off;
             grafikaCiemna.Size = grafikaCiemna.Image.Size;
             grafikaCiemna.BackColor = Color.Transparent;
             grafikaCiemna.Location = new Point(5, 0);
@@ -138,7 +138,7 @@ namespace EWydanie
         /// \param e Parametry zdarzenia
         protected void powrot_MouseEnter(Object sender, EventArgs e)
         {
-            (sender as PictureBox).Image = (Image)EWydanie.Properties.Resources.powrot_a;
+            (sender as PictureBox).Image = (Image)EWydanie.Properties.Resources.powrot_over;
         }
 
         /// \brief Metoda obsługi zdarzenia oddalenia kursora myszki
@@ -147,7 +147,7 @@ namespace EWydanie
         /// \param e Parametry zdarzenia
         protected void powrot_MouseLeave(Object sender, EventArgs e)
         {
-            (sender as PictureBox).Image = (Image)EWydanie.Properties.Resources.powrot_b;
+            (sender as PictureBox).Image = (Image)EWydanie.Properties.Resources.powrot_off;
         }
 
         #endregion
@@ -190,7 +190,7 @@ namespace EWydanie
         private void wstaw_separator(int Przesuniecie)
         {
             var separator = new PictureBox();
-            separator.Image = (Image)EWydanie.Properties.Resources.ResourceManager.GetObject("separator");
+            separator.Image = (Image)EWydanie.Properties.Resources.ResourceManager.GetObject("kreska");
             separator.Size = separator.Image.Size;
             separator.BackColor = Color.Transparent;
             separator.Location = new Point(Przesuniecie, 3);

@@ -2,8 +2,8 @@
 // the activation service (contract AktywacjaWebService.AppRegPortType), a licence server that refuses
 // every operation, and the publications service (contract EWydanieWebService.NordazoEWydaniePortType),
 // which answers from a catalogue folder: katalog.xml (a list of EWydanieWebService.Produkt written by
-// XmlSerializer) with the package files named in Sciezka beside it, and each cover under the package's
-// name with the extension .jpg. Every file in the folder is also served by plain GET.
+// XmlSerializer; none means an empty catalogue) with the package files named in Sciezka beside it, and each
+// cover under the package's name with the extension .jpg. Every file in the folder is also served by plain GET.
 // Start: mono Serwer.exe <port> <catalogue folder>   (listens on 127.0.0.1 only)
 using System;
 using System.IO;
@@ -129,7 +129,8 @@ namespace Serwer
 
         private static XElement[] Katalog()
         {
-            return XDocument.Load(Path.Combine(_katalog, "katalog.xml")).Root.Elements().ToArray();
+            string plik = Path.Combine(_katalog, "katalog.xml");
+            return File.Exists(plik) ? XDocument.Load(plik).Root.Elements().ToArray() : new XElement[0];
         }
 
         /// <summary>A copy of the catalogue record with Sciezka at this server's URL of its package or cover.</summary>

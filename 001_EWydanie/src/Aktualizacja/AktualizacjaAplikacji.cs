@@ -8,10 +8,8 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Reflection;
 using EWydanie.Okna;
-using EWydanie.Teksty.Formularze;
 using EWydanie;
 using EWydanie.Teksty;
-using EWydanie.Bazy.Klasy;
 using EWydanieMechanizmy;
 
 #endregion using directives
@@ -354,7 +352,7 @@ namespace EWydanie.Aktualizacja
                           break;
                       }
 
-                      PomocnikOczekiwania.Wykonaj();
+                      Exe.CzekajNaWykonanieOperacji();
                   }
               }
           }

@@ -94,7 +94,7 @@ namespace EWydanie.Aktualizacja
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public AktualizacjaInfo()
 		{
-			X0pyqtTuNjWdYoB03o.Lh1ENpSPLYldxdWsbf.LQcQa1xz5OWUc();
+			RuntimeSupport.RuntimeInitializer.Initialize();
 		}
 	}
 }

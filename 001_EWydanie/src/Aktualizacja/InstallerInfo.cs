@@ -33,7 +33,7 @@ namespace EWydanie.Aktualizacja
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public InstallerInfo()
         {
-			X0pyqtTuNjWdYoB03o.Lh1ENpSPLYldxdWsbf.LQcQa1xz5OWUc();
+			RuntimeSupport.RuntimeInitializer.Initialize();
         }
     }
 }

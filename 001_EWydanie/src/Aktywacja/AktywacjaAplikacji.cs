@@ -112,7 +112,7 @@ namespace EWydanie.Aktywacja
             {
                 Secure.Bezpieczenstwo secure = new Secure.Bezpieczenstwo();
                 //data ostatniego uruchomienia pozniejsza niz biezaca oznacza cofniecie zegara
-                if (System.Xml.XmlConvert.ToDateTime(System.Text.Encoding.UTF8.GetString(secure.U2Hr4702vf(Rejestr.ObslugaRejestru.rkLaOG8CxI(), System.Security.Cryptography.DataProtectionScope.LocalMachine)), System.Xml.XmlDateTimeSerializationMode.RoundtripKind) > DateTime.Now)
+                if (System.Xml.XmlConvert.ToDateTime(System.Text.Encoding.UTF8.GetString(secure.Odszyfruj(Rejestr.ObslugaRejestru.rkLaOG8CxI(), System.Security.Cryptography.DataProtectionScope.LocalMachine)), System.Xml.XmlDateTimeSerializationMode.RoundtripKind) > DateTime.Now)
                 {
                     info = new AktywacjaWebService.AktywacjaAplikacjiInfo();
                 }
@@ -120,7 +120,7 @@ namespace EWydanie.Aktywacja
                 {
                     try
                     {
-                        Rejestr.ObslugaRejestru.Kmpa1qJFpZ(secure.aUtrMG7XkV(System.Text.Encoding.UTF8.GetBytes(System.Xml.XmlConvert.ToString(DateTime.Now, System.Xml.XmlDateTimeSerializationMode.RoundtripKind)), System.Security.Cryptography.DataProtectionScope.LocalMachine));
+                        Rejestr.ObslugaRejestru.Kmpa1qJFpZ(secure.Zaszyfruj(System.Text.Encoding.UTF8.GetBytes(System.Xml.XmlConvert.ToString(DateTime.Now, System.Xml.XmlDateTimeSerializationMode.RoundtripKind)), System.Security.Cryptography.DataProtectionScope.LocalMachine));
                     }
                     catch
                     {
@@ -142,7 +142,7 @@ namespace EWydanie.Aktywacja
         /// <returns>czy informacje sa identyczne z pobranymi z rejestru</returns>
         private bool CzyZgodneZKluczem(AktywacjaWebService.AktywacjaAplikacjiInfo info, byte[] zapisane)
         {
-            string klucz_a_pobrany_za_pomoca = info.RhZu4OcGDt();
+            string klucz_a_pobrany_za_pomoca = info.ZlozDaneKontrolne();
 
             if (string.IsNullOrEmpty(klucz_a_pobrany_za_pomoca.Trim()) || zapisane == null || zapisane.Length == 0)
                 return false;
@@ -167,7 +167,7 @@ namespace EWydanie.Aktywacja
             bool wykonano = false;
             try
             {
-                byte[] klucz = EWydanie.Secure.Bezpieczenstwo.iWark6HNlb(info.RhZu4OcGDt());
+                byte[] klucz = EWydanie.Secure.Bezpieczenstwo.iWark6HNlb(info.ZlozDaneKontrolne());
                 if (this.CzyZgodneZKluczem(info, klucz))
                 {
                     Rejestr.ObslugaRejestru.RodzajAktywacji = (Enums.RodzajAktywacji)info.RodzajAktywacjiInt;
@@ -186,9 +186,9 @@ namespace EWydanie.Aktywacja
                     Rejestr.ObslugaRejestru.p6ca0sPd6Y(info.ZgodaOtrzymywanieNordazo);
                     Rejestr.ObslugaRejestru.F5KakOIMFD(info.ZgodaOtrzymywanieInni);
                     Rejestr.ObslugaRejestru.AktywacjaBylPierwszyKomunikatZblizajacySieKoniecAktywacji = false;
-                    Rejestr.ObslugaRejestru.wG2rIjaFXU(false);
+                    Rejestr.ObslugaRejestru.UstawPokazujProgramaAktualizujacego(false);
                     Rejestr.ObslugaRejestru.LXuaj4lkwE(info.Uzytkownik);
-                    Rejestr.ObslugaRejestru.Kmpa1qJFpZ(new EWydanie.Secure.Bezpieczenstwo().aUtrMG7XkV(System.Text.Encoding.UTF8.GetBytes(System.Xml.XmlConvert.ToString(DateTime.Now, System.Xml.XmlDateTimeSerializationMode.RoundtripKind)), System.Security.Cryptography.DataProtectionScope.LocalMachine));
+                    Rejestr.ObslugaRejestru.Kmpa1qJFpZ(new EWydanie.Secure.Bezpieczenstwo().Zaszyfruj(System.Text.Encoding.UTF8.GetBytes(System.Xml.XmlConvert.ToString(DateTime.Now, System.Xml.XmlDateTimeSerializationMode.RoundtripKind)), System.Security.Cryptography.DataProtectionScope.LocalMachine));
                     Rejestr.ObslugaRejestru.ytMarMHFhk(info.DataOd);
                     Rejestr.ObslugaRejestru.mgFaEd9sHd(info.DataDo);
                     if (this.CzyZgodneZKluczem(PobierzInformacje(true), klucz))
@@ -436,7 +436,7 @@ namespace EWydanie.Aktywacja
                 komunikat.TrescKomunikatu = EWydanie.Teksty.Bledy.Aktywacja.BladWeryfikacjaAktywacjiKomercyjnej + ExceptionExtensionProject.ExceptionExtension.ErrorInfo(e);
             }
             if (this._oknoGlowne != null)
-                this._oknoGlowne.Invoke(new DelegateCheckActivationFinished(this._oknoGlowne.f5RAsJ57os), new object[] { komunikat });
+                this._oknoGlowne.Invoke(new DelegateCheckActivationFinished(this._oknoGlowne.ObsluzKomunikatAktywacji), new object[] { komunikat });
         }
         /// <summary>
         /// Aktywacja danego produktu komercyjnego
@@ -450,7 +450,7 @@ namespace EWydanie.Aktywacja
             AktywacjaWebService.AktywacjaAplikacjiInfo sprawdz = null;
             try
             {
-                if (!Rejestr.ObslugaRejestru.grTrTeFFI5())
+                if (!Rejestr.ObslugaRejestru.CzySaPrawaDoRejestru())
                 {
                     throw new System.UnauthorizedAccessException(EWydanie.Teksty.Bledy.Aktywacja.AktywacjaRejestrBrakUprawnienAdministratora);
                 }
@@ -580,7 +580,7 @@ namespace EWydanie.Aktywacja
             {
                 if (EWydanieMechanizmy.InternetConnection.SprawdzPolaczenie(this._urlServices))
                 {
-                    if (!wymus && !EWydanie.Rejestr.ObslugaRejestru.grTrTeFFI5())
+                    if (!wymus && !EWydanie.Rejestr.ObslugaRejestru.CzySaPrawaDoRejestru())
                     {
                         throw new System.UnauthorizedAccessException(EWydanie.Teksty.Bledy.Aktywacja.AktywacjaRejestrBrakUprawnienAdministratora);
                     }

@@ -49,7 +49,7 @@ namespace EWydanie.Delegaty
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static DelegateProxyInitializer()
         {
-			X0pyqtTuNjWdYoB03o.Lh1ENpSPLYldxdWsbf.LQcQa1xz5OWUc();
+			RuntimeSupport.RuntimeInitializer.Initialize();
 
           // The module is taken from the type behind token 0x02000099 so that lookups use the
           // assembly that defines it.
@@ -77,13 +77,13 @@ namespace EWydanie.Delegaty
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
-			X0pyqtTuNjWdYoB03o.Lh1ENpSPLYldxdWsbf.LQcQa1xz5OWUc();
+			RuntimeSupport.RuntimeInitializer.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)
         {
-          return EWu99QtkRo8iA5kwFx.U2quAtHwKkPmkgsv8C.HNRQa1by4J86H(token);
+          return MetadataSupport.MetadataTokenResolver.ResolveTypeHandle(token);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -11,7 +11,6 @@ using ObrysowywanieKontrolkiProject.Entities;
 using EWydanie.Aktywacja;
 using AssemblyInfoProject;
 using ExceptionExtensionProject;
-using EWydanieBaza.Biblioteki;
 using NHibernate.Linq;
 
 
@@ -29,7 +28,7 @@ namespace EWydanie.EWydanieWs
         /// </summary>
         public EWydanieWs()
         {
-            this.testUrl = "http://serwer.example/EWydanieWebService/EWydanie.svc";
+            this.testUrl = Properties.Settings.Default.serviceUrl;
         }
 
         /// <summary>
@@ -96,7 +95,7 @@ namespace EWydanie.EWydanieWs
             }
 
             //Pobierz maksymalny produkt z bazy (z numerem największym)
-            produktMax = Produkt.PobierzMaxProduktZBazy(produktItem.IdProdukt, rok, produktItem.IdTyp);
+            produktMax = Produkt.PobierzListeProduktowDlaRodzicaIRokuDesc(produktItem.IdProdukt, rok, produktItem.IdTyp).FirstOrDefault();
 
             //Jeśli jest to najnowsze wydanie z ws wyświetl z webserwisu (mimo tego, że jest okładka lokalna)
             if (produkt != null && produktMax != null)
@@ -156,7 +155,7 @@ namespace EWydanie.EWydanieWs
             Image plik = null;
             Produkt produktMax = null;
             //Pobierz maksymalny produkt z bazy (z numerem największym)
-            produktMax = (Produkt)Produkt.PobierzMaxProduktZBazy(produkt.IdProdukt, rok, produkt.IdTyp);
+            produktMax = Produkt.PobierzListeProduktowDlaRodzicaIRokuDesc(produkt.IdProdukt, rok, produkt.IdTyp).FirstOrDefault();
 
             if (produktMax != null)
             {
@@ -201,7 +200,7 @@ namespace EWydanie.EWydanieWs
             AktywacjaWebService.AktywacjaAplikacjiInfo aktywacja1Info = null;
 
             // Without activation data, no request is made and null is returned.
-            aktywacja1Info = new EWydanie.Aktywacja.AktywacjaAplikacji().PiAO3222JO(false);
+            aktywacja1Info = new EWydanie.Aktywacja.AktywacjaAplikacji().PobierzInformacje(false);
             if (aktywacja1Info == null)
                 return produktZws;
 
@@ -330,6 +329,31 @@ namespace EWydanie.EWydanieWs
         }
 
         /// <summary>
+        /// Aktualizuje produkt znany z bazy; okładkę pobiera tylko, gdy nie ma jej lokalnie
+        /// </summary>
+        /// <param name="c">Produkt</param>
+        /// <returns>Czy produkt ma okładkę</returns>
+        internal Boolean AktualizujProdukt(Produkt c)
+        {
+            if (this.IstniejeLokalnaOkladka(c))
+            {
+                Klasy.Publikacja.zapiszHistorie(c);
+                return true;
+            }
+            return this.PobierzOkladkeIZapiszHistorie(c);
+        }
+
+        /// <summary>
+        /// Zapisuje nowy produkt w bazie i pobiera jego okładkę
+        /// </summary>
+        /// <param name="c">Produkt</param>
+        /// <returns>Czy pobrano okładkę</returns>
+        internal Boolean ZapiszProdukt(Produkt c)
+        {
+            return this.PobierzOkladkeIZapiszHistorie(c);
+        }
+
+        /// <summary>
         /// Sprawdzanie czy istnieje plik lokalny
         /// </summary>
         /// <param name="c"></param>
@@ -384,7 +408,7 @@ namespace EWydanie.EWydanieWs
         internal static EWydanie.EWydanieWebService.Produkt[] PobierzListeOkladekZWs(Int32 idProdukt, Int32 rok)
         {
             EWydanie.EWydanieWebService.Produkt[] lista = null;
-            AktywacjaWebService.AktywacjaAplikacjiInfo aktywacjaInfo = new EWydanie.Aktywacja.AktywacjaAplikacji().PiAO3222JO(false);
+            AktywacjaWebService.AktywacjaAplikacjiInfo aktywacjaInfo = new EWydanie.Aktywacja.AktywacjaAplikacji().PobierzInformacje(false);
 
             if (aktywacjaInfo == null)
                 return lista;
@@ -427,7 +451,7 @@ namespace EWydanie.EWydanieWs
         internal static EWydanie.EWydanieWebService.Produkt[] PobierzListeNajnowszychOkladekZWs(Int32 rok)
         {
             EWydanie.EWydanieWebService.Produkt[] lista = null;
-            AktywacjaWebService.AktywacjaAplikacjiInfo aktywacjaInfo = new EWydanie.Aktywacja.AktywacjaAplikacji().PiAO3222JO(false);
+            AktywacjaWebService.AktywacjaAplikacjiInfo aktywacjaInfo = new EWydanie.Aktywacja.AktywacjaAplikacji().PobierzInformacje(false);
 
             if (aktywacjaInfo == null)
                 return lista;

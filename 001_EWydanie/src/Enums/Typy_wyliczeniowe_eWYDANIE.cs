@@ -22,7 +22,11 @@ namespace EWydanie.Enums
     public enum StanAktywacji 
     {
         NIEAKTYWNA = 0,
-        AKTYWNA = 1
+        AKTYWNA = 1,
+        /// <summary>
+        /// Program not yet activated: the state StanAktywacji reports as NIEAKTYWNA.
+        /// </summary>
+        NOWA = NIEAKTYWNA
     }
 
     public enum KtoraStrona

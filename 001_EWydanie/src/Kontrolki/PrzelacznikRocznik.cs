@@ -157,7 +157,7 @@ namespace EWydanie.Kontrolki
             lbRok.Height = lbRok.Image.Height;
 
             //Strzałka do następnego roku
-            Image imageNext = (Image)Resources.ResourceManager.GetObject("rocznik_n");
+            Image imageNext = (Image)Resources.ResourceManager.GetObject("rokStrzalkaNext");
             // This branch relies on Enabled having been set by the range checks above, so the
             // order of these steps matters.
             if (pbNext.Enabled == true)
@@ -171,7 +171,7 @@ namespace EWydanie.Kontrolki
             }
 
             //Strzałka do poprzedniego roku
-            Image imagePrev = (Image)Resources.ResourceManager.GetObject("rocznik_p");
+            Image imagePrev = (Image)Resources.ResourceManager.GetObject("rokStrzalkaPrev");
             if (pbPrev.Enabled == true)
             {
                 pbPrev.Image = imagePrev;

@@ -33,7 +33,7 @@ namespace EWydanie.Okna
 
             AktywacjaAplikacji aktywacja = new AktywacjaAplikacji(this);
 
-            aplikacjaInfo = (EWydanie.AktywacjaWebService.AktywacjaAplikacjiInfo)aktywacja.PobierzInformacjeOLicencji(false);
+            aplikacjaInfo = (EWydanie.AktywacjaWebService.AktywacjaAplikacjiInfo)aktywacja.PobierzInformacje(false);
 
             // A missing or empty key counts as a failed fetch: the user sees an error and the
             // form's DialogResult is set to OK, which closes the modal dialog after Load.

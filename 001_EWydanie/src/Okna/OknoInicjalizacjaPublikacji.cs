@@ -33,6 +33,12 @@ namespace EWydanie.Okna
         private Panel panelWewnetrzny;
         private PictureBox pictureBoxOczekiwanie;
 
+        public OknoInicjalizacjaPublikacji(OknoGlowne oknoGlowne)
+        {
+            _oknoGlowne = oknoGlowne;
+            InitializeComponent();
+        }
+
         public TrybAktualizacjiOkladek TrybAktualizacji { get; set; }
 
         public int IdProduktRodzic { get; set; }
@@ -50,10 +56,10 @@ namespace EWydanie.Okna
                     case TrybAktualizacjiOkladek.InicjalizacjaPublikacji:
                         // Fetches one title's publications for the given year; IdProduktRodzic and
                         // Rok must be set before the form is shown.
-                        publikacje = EWydanieWs.EWydanieWs.PobierzProdukty(IdProduktRodzic, Rok);
+                        publikacje = EWydanieWs.EWydanieWs.PobierzListeOkladekZWs(IdProduktRodzic, Rok);
                         break;
                     case TrybAktualizacjiOkladek.InicjalizacjaRoczniki:
-                        publikacje = EWydanieWs.EWydanieWs.PobierzProdukty(Rok);
+                        publikacje = EWydanieWs.EWydanieWs.PobierzListeNajnowszychOkladekZWs(Rok);
                         break;
                 }
 
@@ -108,7 +114,7 @@ namespace EWydanie.Okna
                     if (Rok > 0 && IdProduktRodzic > 0)
                     {
                         var idx = new IdProduktRodzicRok(IdProduktRodzic, Rok);
-                        _oknoGlowne.AktualizowanieRoczniki(idx);
+                        _oknoGlowne.DodajAktualizacjeOkladki(idx);
                     }
                 }
                 else if (tryb == TrybAktualizacjiOkladek.InicjalizacjaRoczniki && Rok > 0)

@@ -115,7 +115,7 @@ namespace EWydanie.Okna
             NordazoEWydaniePortTypeClient port = null;
 
             aktywacja =
-                (AktywacjaAplikacjiInfo)(new Aktywacja.AktywacjaAplikacji()).PiAO3222JO(false);
+                (AktywacjaAplikacjiInfo)(new EWydanie.Aktywacja.AktywacjaAplikacji()).PobierzInformacje(false);
             KomunikatEWydanie komunikatProdukt = null;
             port = new NordazoEWydaniePortTypeClient();
 
@@ -209,7 +209,7 @@ namespace EWydanie.Okna
 
         private void OdswiezOknoGlowne()
         {
-            oknoGlowne.zUHAiPLtpL();
+            oknoGlowne.pokazOknoRegalProduktyInvoke(oknoGlowne);
         }
 
         private void ZamknijOkno(OknoGlowne oknoGlowne)
@@ -583,7 +583,7 @@ namespace EWydanie.Okna
         /// </summary>
         private void RozpakujPublikacje(Panel panel, bool otworzPubmlikacje, string pobranyPlik)
         {
-            AktywacjaAplikacjiInfo aktywacja = new Aktywacja.AktywacjaAplikacji().PiAO3222JO(false);
+            AktywacjaAplikacjiInfo aktywacja = new EWydanie.Aktywacja.AktywacjaAplikacji().PobierzInformacje(false);
 
             string sciezkaWypakowania = Klasy.Publikacja.Wypakuj(pobranyPlik);
             // The re-encrypted copy is written next to the unpacked folder under a "_tmp" suffix,
@@ -597,7 +597,7 @@ namespace EWydanie.Okna
             // Content is decrypted with the encryption password and re-encrypted with the prefix
             // plus KluczStart. The read-back below must use that same key.
             Klasy.Publikacja.PobierzKatalogiDeszyfrujISzyfruj(sciezkaWypakowania, sciezkaZaszyfrowania, string.Empty, SzyfrowanieDeszyfrowanie.getPasswordSzyfrowanie(), SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek() + aktywacja.KluczStart);
-            new Klasy.Pakowanie().Spakuj(sciezkaZaszyfrowania, EWydanieUstawienia.Ustawienia.sciezkaLokalizacjaPublikacji);
+            new Klasy.Pakowanie().PackZip(sciezkaZaszyfrowania, EWydanieUstawienia.Ustawienia.sciezkaLokalizacjaPublikacji);
 
             // The downloaded archive is deleted only after repacking has finished.
             if (File.Exists(pobranyPlik))

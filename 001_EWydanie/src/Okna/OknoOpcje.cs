@@ -9,6 +9,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TekstyProject;
+using Bledy = TekstyProject.Bledy;
 
 namespace EWydanie.Okna
 {
@@ -123,13 +124,13 @@ namespace EWydanie.Okna
             catch (UnauthorizedAccessException unauthorizedAccessException1)
             {
                 UnauthorizedAccessException unauthorizedAccessException = unauthorizedAccessException1;
-                MyError.Pokaz(Bledy.Publikacja.BladSciezkaPublikacji, unauthorizedAccessException.Message, Teksty.NapisyOk.ZamknijOkno);
+                MyError.Pokaz(Bledy.Publikacja.BladSciezkaPublikacji, unauthorizedAccessException.Message, TekstyProject.NapisyOk.ZamknijOkno);
                 vol = (long)l;
             }
             catch (NotSupportedException notSupportedException1)
             {
                 NotSupportedException notSupportedException = notSupportedException1;
-                MyError.Pokaz(Bledy.Publikacja.BladSciezkaPublikacji, notSupportedException.Message, Teksty.NapisyOk.ZamknijOkno);
+                MyError.Pokaz(Bledy.Publikacja.BladSciezkaPublikacji, notSupportedException.Message, TekstyProject.NapisyOk.ZamknijOkno);
                 vol = (long)l;
             }
             return vol;
@@ -189,12 +190,12 @@ namespace EWydanie.Okna
                 catch (DirectoryNotFoundException directoryNotFoundException1)
                 {
                     DirectoryNotFoundException directoryNotFoundException = directoryNotFoundException1;
-                    MyError.Pokaz(directoryNotFoundException.Message, Teksty.NapisyOk.ZamknijOkno);
+                    MyError.Pokaz(directoryNotFoundException.Message, TekstyProject.NapisyOk.ZamknijOkno);
                 }
                 catch (Exception oException1)
                 {
                     Exception oException = oException1;
-                    MyError.Pokaz(Bledy.Inne.BladUstawieniaUzytkownikaZapis, oException.Message, Teksty.NapisyOk.ZamknijOkno);
+                    MyError.Pokaz(Bledy.Inne.BladUstawieniaUzytkownikaZapis, oException.Message, TekstyProject.NapisyOk.ZamknijOkno);
                 }
             }
         }

@@ -1126,7 +1126,153 @@ namespace EWydanie.Rejestr
         
         #endregion
 
+        #region Dane aktywacji
+
+        // Każda dana aktywacji ma własną wartość pod kluczem usługi (HKLM): teksty i liczby
+        // jako tekst, flagi jako "1"/"0", daty w formacie XmlConvert RoundtripKind, skróty binarnie.
+        internal static string rebrzase5o() { return OdczytajTekst(Klucze.Machine.Nazwisko); }
+        internal static string FNTrNfVYwa() { return OdczytajTekst(Klucze.Machine.Imie); }
+        internal static string OW3aW8GwuP() { return OdczytajTekst(Klucze.Machine.Firma); }
+        internal static string U1ragTyl0i() { return OdczytajTekst(Klucze.Machine.Email); }
+        internal static string SlOa6lOKti() { return OdczytajTekst(Klucze.Machine.Klucz); }
+        internal static string GgNa2SQj1E() { return OdczytajTekst(Klucze.Machine.KluczStart); }
+        internal static string TcxaD8VTQr() { return OdczytajTekst(Klucze.Machine.UidEmailWeryfikacja); }
+        internal static string PobierzUzytkownika() { return OdczytajTekst(Klucze.Machine.Uzytkownik); }
+        internal static void xEcaF8O97R(string v) { ZapiszWartosc(Klucze.Machine.Nazwisko, v); }
+        internal static void RekrQ9uUA8(string v) { ZapiszWartosc(Klucze.Machine.Imie, v); }
+        internal static void SRIaosHraE(string v) { ZapiszWartosc(Klucze.Machine.Firma, v); }
+        internal static void bkwa83MCxy(string v) { ZapiszWartosc(Klucze.Machine.Email, v); }
+        internal static void wRkaXFT992(string v) { ZapiszWartosc(Klucze.Machine.Klucz, v); }
+        internal static void yUOa9KNsLB(string v) { ZapiszWartosc(Klucze.Machine.KluczStart, v); }
+        internal static void LiBabyXsy6(string v) { ZapiszWartosc(Klucze.Machine.UidEmailWeryfikacja, v); }
+        internal static void LXuaj4lkwE(string v) { ZapiszWartosc(Klucze.Machine.Uzytkownik, v); }
+        internal static int nEDaxBbxuP() { return OdczytajLiczbe(Klucze.Machine.IdUser); }
+        internal static int eRZamTg8cT() { return OdczytajLiczbe(Klucze.Machine.IdEmailWeryfikacja); }
+        internal static int XBTaBat6TO() { return OdczytajLiczbe(Klucze.Machine.LicznikUruchomien); }
+        internal static void QHpaybXHwm(int v) { ZapiszWartosc(Klucze.Machine.IdUser, v.ToString()); }
+        internal static void Pq3apaisHv(int v) { ZapiszWartosc(Klucze.Machine.IdEmailWeryfikacja, v.ToString()); }
+        internal static void pNVaieNhSk(int v) { ZapiszWartosc(Klucze.Machine.LicznikUruchomien, v.ToString()); }
+        internal static bool QryasW1wiy() { return OdczytajFlage(Klucze.Machine.EmailJestZweryfikowany); }
+        internal static bool PTbaJs0ohq() { return OdczytajFlage(Klucze.Machine.ZgodaPrzetwarzanie); }
+        internal static bool vb5a4f5vSJ() { return OdczytajFlage(Klucze.Machine.ZgodaOtrzymywanieInni); }
+        internal static bool G6OaRieRiX() { return OdczytajFlage(Klucze.Machine.ZgodaOtrzymywanieNordazo); }
+        internal static bool sdiaK90cUV() { return OdczytajFlage(Klucze.Machine.OstatniaWeryfikacjaPrawidlowa); }
+        internal static void jKiaPOAe2a(bool v) { ZapiszWartosc(Klucze.Machine.EmailJestZweryfikowany, v ? "1" : "0"); }
+        internal static void sM2ady0EES(bool v) { ZapiszWartosc(Klucze.Machine.ZgodaPrzetwarzanie, v ? "1" : "0"); }
+        internal static void F5KakOIMFD(bool v) { ZapiszWartosc(Klucze.Machine.ZgodaOtrzymywanieInni, v ? "1" : "0"); }
+        internal static void p6ca0sPd6Y(bool v) { ZapiszWartosc(Klucze.Machine.ZgodaOtrzymywanieNordazo, v ? "1" : "0"); }
+        internal static void VNha3FYk2E(bool v) { ZapiszWartosc(Klucze.Machine.OstatniaWeryfikacjaPrawidlowa, v ? "1" : "0"); }
+        internal static DateTime BXUalwhAQR() { return OdczytajDate(Klucze.Machine.DataOd); }
+        internal static DateTime jkBav9OxP4() { return OdczytajDate(Klucze.Machine.DataDo); }
+        internal static void ytMarMHFhk(DateTime v) { ZapiszWartosc(Klucze.Machine.DataOd, XmlConvert.ToString(v, XmlDateTimeSerializationMode.RoundtripKind)); }
+        internal static void mgFaEd9sHd(DateTime v) { ZapiszWartosc(Klucze.Machine.DataDo, XmlConvert.ToString(v, XmlDateTimeSerializationMode.RoundtripKind)); }
+        internal static byte[] EhYa7DxUNR() { return OdczytajBajty(Klucze.Machine.SkrotDanychAktywacji); }
+        internal static byte[] rkLaOG8CxI() { return OdczytajBajty(Klucze.Machine.OstatnieUruchomienie); }
+        internal static void dh3aw6VQwv(byte[] v) { ZapiszWartosc(Klucze.Machine.SkrotDanychAktywacji, v); }
+        internal static void Kmpa1qJFpZ(byte[] v) { ZapiszWartosc(Klucze.Machine.OstatnieUruchomienie, v); }
+        /// <summary>
+        /// Usunięcie danych aktywacji z rejestru (nazwa użytkownika i licznik uruchomień zostają)
+        /// </summary>
+        internal static void PdcrK6fRkC()
+        {
+            foreach (var klucz in new[] { Klucze.Machine.RodzajAktywacjiSystemPlikowy, Klucze.Machine.Nazwisko,
+                Klucze.Machine.Imie, Klucze.Machine.Firma, Klucze.Machine.Email, Klucze.Machine.Klucz,
+                Klucze.Machine.KluczStart, Klucze.Machine.IdUser, Klucze.Machine.IdEmailWeryfikacja,
+                Klucze.Machine.UidEmailWeryfikacja, Klucze.Machine.EmailJestZweryfikowany,
+                Klucze.Machine.ZgodaPrzetwarzanie, Klucze.Machine.ZgodaOtrzymywanieNordazo,
+                Klucze.Machine.ZgodaOtrzymywanieInni, Klucze.Machine.DataOd, Klucze.Machine.DataDo,
+                Klucze.Machine.SkrotDanychAktywacji, Klucze.Machine.OstatnieUruchomienie,
+                Klucze.Machine.OstatniaWeryfikacjaPrawidlowa })
+            {
+                using (var rejestr = klucz.SciezkaLokalizacja.KluczGlowny.OpenSubKey(klucz.SciezkaLokalizacja.Sciezka, true))
+                {
+                    if (rejestr != null)
+                        rejestr.DeleteValue(klucz.Klucz, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Wyczyszczenie danych aktywacji w rejestrze
+        /// </summary>
+        internal static void OZ2r3ORYvI()
+        {
+            PdcrK6fRkC();
+        }
+
+        #endregion
+
+        #region Przypomnienia i aktualizacje
+
+        /// <summary>
+        /// Czy pokazywać przypomnienie o końcu aktywacji; przy braku wpisu fałsz
+        /// </summary>
+        internal static bool RhZrZWJDj4() { return OdczytajFlage(Klucze.User.PokazujProgramAktualizujacy); }
+        internal static void UstawPokazujProgramaAktualizujacego(bool v) { ZapiszWartosc(Klucze.User.PokazujProgramAktualizujacy, v ? "1" : "0"); }
+
+        /// <summary>
+        /// Czy sprawdzać dostępność aktualizacji po uruchomieniu programu; przy braku wpisu prawda
+        /// </summary>
+        internal static bool CzySprawdzacAutomatyczniePoUruchomieniu()
+        {
+            return OdczytajTekst(Klucze.User.SprawdzajAutomatyczniePoUruchomieniu) != "0";
+        }
+        internal static void UstawCzySprawdzacAutomatyczniePoUruchomieniu(bool v) { ZapiszWartosc(Klucze.User.SprawdzajAutomatyczniePoUruchomieniu, v ? "1" : "0"); }
+
+        #endregion
+
         #region Funkcje prywatne
+
+        /// <summary>
+        /// Odczyt wartości tekstowej; przy braku wpisu pusty tekst
+        /// </summary>
+        private static string OdczytajTekst(KluczLokalizacja lokalizacja)
+        {
+            var obiekt = WartoscKlucza(lokalizacja);
+            return MaWartoscKlucza(obiekt) ? obiekt.ToString() : string.Empty;
+        }
+
+        private static int OdczytajLiczbe(KluczLokalizacja lokalizacja)
+        {
+            int wartosc;
+            return int.TryParse(OdczytajTekst(lokalizacja), out wartosc) ? wartosc : 0;
+        }
+
+        private static bool OdczytajFlage(KluczLokalizacja lokalizacja)
+        {
+            return OdczytajTekst(lokalizacja) == "1";
+        }
+
+        private static DateTime OdczytajDate(KluczLokalizacja lokalizacja)
+        {
+            try
+            {
+                return XmlConvert.ToDateTime(OdczytajTekst(lokalizacja), XmlDateTimeSerializationMode.RoundtripKind);
+            }
+            catch
+            {
+                return DateTime.MinValue;
+            }
+        }
+
+        private static byte[] OdczytajBajty(KluczLokalizacja lokalizacja)
+        {
+            return WartoscKlucza(lokalizacja) as byte[];
+        }
+
+        /// <summary>
+        /// Zapis wartości bez zgłaszania błędu, jak we właściwościach powyżej (null zapisuje się jako pusty tekst)
+        /// </summary>
+        private static void ZapiszWartosc(KluczLokalizacja lokalizacja, object wartosc)
+        {
+            try
+            {
+                Zapisz(lokalizacja, wartosc ?? string.Empty);
+            }
+            catch
+            {
+            }
+        }
 
         /// <summary>
         /// Pobranie dowolnej wartości

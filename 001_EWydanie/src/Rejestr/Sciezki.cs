@@ -82,6 +82,26 @@ namespace EWydanie.Rejestr
         }
 
         #endregion
+
+        #region *** Profil ***
+
+        /// <summary>
+        /// Ścieżka, pod którą zapisane są dane aktywacji programu.
+        /// </summary>
+        internal static SciezkaLokalizacja Profil
+        {
+            get { return EWydanieService; }
+        }
+
+        /// <summary>
+        /// Ścieżka, pod którą tworzy się ścieżkę profilu, gdy ta jeszcze nie istnieje.
+        /// </summary>
+        internal static SciezkaLokalizacja ProfilZapasowy
+        {
+            get { return new SciezkaLokalizacja(Registry.LocalMachine, "SOFTWARE"); }
+        }
+
+        #endregion
     }
 
     #endregion

@@ -14,6 +14,14 @@ namespace Klasy
     public class Publikacja
     {
         /// <summary>
+        /// Stany pobrania pliku publikacji (Produkt.StatusPobrania).
+        /// </summary>
+        public static class PlikPublikacji
+        {
+            public const int Spakowany = 1;
+        }
+
+        /// <summary>
         /// Saves a product and rebuilds its relations to linked products in two transactions. All
         /// exceptions are swallowed, so callers get no signal of failure.
         /// </summary>
@@ -79,6 +87,15 @@ namespace Klasy
                                     {
                                         foreach (var produktRelacja in relacjeProduktu)
                                         {
+                                            // Taken out of both products' sets first, or their
+                                            // cascade would save the deleted relation again. The
+                                            // sets clear the relation's product on removal; its
+                                            // key and hash need them, so they are put back.
+                                            var produkt2 = produktRelacja.Produkt2;
+                                            produkt2.ProduktRelacjaProdukt2.Remove(produktRelacja);
+                                            produktRelacja.Produkt2 = produkt2;
+                                            produktZBazy.ProduktRelacjaProdukt1.Remove(produktRelacja);
+                                            produktRelacja.Produkt1 = produktZBazy;
                                             sesja.Delete(produktRelacja);
                                         }
                                     }

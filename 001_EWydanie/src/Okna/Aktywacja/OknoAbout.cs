@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using EWydanieMechanizmy;
 using MyInfoDialog;
 using TekstyProject;
+using Bledy = TekstyProject.Bledy;
 
 namespace EWydanie.Okna.Aktywacja
 {

@@ -9,6 +9,7 @@ using EWydanie.Rejestr;
 using EWydanieUstawienia;
 using MyInfoDialog;
 using TekstyProject;
+using Bledy = TekstyProject.Bledy;
 
 namespace EWydanie.Okna.Aktywacja
 {

@@ -394,6 +394,334 @@ namespace EWydanie.Rejestr.Klucze
         }
 
         #endregion
+
+        #region *** Klucze używane przez ObslugaRejestru ***
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja RodzajAktywacjiSystemPlikowy
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "RodzajAktywacjiSystemPlikowy"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindowsMachineGuid
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindowsMachineGuid"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindowsGuidZainstalowanegoSystemu
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindowsGuidZainstalowanegoSystemu"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindows
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindows"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindowsDataUzyciaTimeStamp
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindowsDataUzyciaTimeStamp"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindowsTimeStamp
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindowsTimeStamp"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindowsDataUzycia
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindowsDataUzycia"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczAktywacyjnyDlaWindowsByte
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczAktywacyjnyDlaWindowsByte"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja KluczLokalnejAktywacjiDlaWindowsByte
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczLokalnejAktywacjiDlaWindowsByte"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja NazwaZainstalowanegoSystemuWindows
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "NazwaZainstalowanegoSystemuWindows"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja IstniejacyZnaczek
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "IstniejacyZnaczek"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja IstniejacyDyskW6
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "IstniejacyDyskW6"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja FlagaKonfiguracjiSystemuWirtualnego
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "FlagaKonfiguracjiSystemuWirtualnego"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja FlagaInstalacjiSystemuRoboczego
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "FlagaInstalacjiSystemuRoboczego"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja FlagaAktywnosciDyskuWirtualnego
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "FlagaAktywnosciDyskuWirtualnego"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja IloscUzyc
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "IloscUzyc"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja LicznikUzycZapasowy
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "LicznikUzycZapasowy"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja NazwaSystemuWirtualnego
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "NazwaSystemuWirtualnego"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja SLRSciezkaInstalacji
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "SLRSciezkaInstalacji"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja SLRParametrKlieckaWirtualnego
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "SLRParametrKlieckaWirtualnego"); }
+        }
+
+        #endregion
+
+        #region *** Dane aktywacji ***
+
+        /// <summary>
+        /// Nazwisko użytkownika licencji.
+        /// </summary>
+        internal static KluczLokalizacja Nazwisko
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "Nazwisko"); }
+        }
+
+        /// <summary>
+        /// Imię użytkownika licencji.
+        /// </summary>
+        internal static KluczLokalizacja Imie
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "Imie"); }
+        }
+
+        /// <summary>
+        /// Firma użytkownika licencji.
+        /// </summary>
+        internal static KluczLokalizacja Firma
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "Firma"); }
+        }
+
+        /// <summary>
+        /// Adres e-mail użytkownika licencji.
+        /// </summary>
+        internal static KluczLokalizacja Email
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "Email"); }
+        }
+
+        /// <summary>
+        /// Klucz licencji.
+        /// </summary>
+        internal static KluczLokalizacja Klucz
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "Klucz"); }
+        }
+
+        /// <summary>
+        /// Klucz startowy licencji (hasło publikacji).
+        /// </summary>
+        internal static KluczLokalizacja KluczStart
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "KluczStart"); }
+        }
+
+        /// <summary>
+        /// Identyfikator użytkownika licencji.
+        /// </summary>
+        internal static KluczLokalizacja IdUser
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "IdUser"); }
+        }
+
+        /// <summary>
+        /// Identyfikator weryfikacji adresu e-mail.
+        /// </summary>
+        internal static KluczLokalizacja IdEmailWeryfikacja
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "IdEmailWeryfikacja"); }
+        }
+
+        /// <summary>
+        /// Uid weryfikacji adresu e-mail.
+        /// </summary>
+        internal static KluczLokalizacja UidEmailWeryfikacja
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "UidEmailWeryfikacja"); }
+        }
+
+        /// <summary>
+        /// Czy adres e-mail jest zweryfikowany.
+        /// </summary>
+        internal static KluczLokalizacja EmailJestZweryfikowany
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "EmailJestZweryfikowany"); }
+        }
+
+        /// <summary>
+        /// Zgoda na przetwarzanie danych.
+        /// </summary>
+        internal static KluczLokalizacja ZgodaPrzetwarzanie
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "ZgodaPrzetwarzanie"); }
+        }
+
+        /// <summary>
+        /// Zgoda na otrzymywanie informacji od wydawcy.
+        /// </summary>
+        internal static KluczLokalizacja ZgodaOtrzymywanieNordazo
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "ZgodaOtrzymywanieNordazo"); }
+        }
+
+        /// <summary>
+        /// Zgoda na otrzymywanie informacji od innych.
+        /// </summary>
+        internal static KluczLokalizacja ZgodaOtrzymywanieInni
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "ZgodaOtrzymywanieInni"); }
+        }
+
+        /// <summary>
+        /// Początek okresu licencji.
+        /// </summary>
+        internal static KluczLokalizacja DataOd
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "DataOd"); }
+        }
+
+        /// <summary>
+        /// Koniec okresu licencji.
+        /// </summary>
+        internal static KluczLokalizacja DataDo
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "DataDo"); }
+        }
+
+        /// <summary>
+        /// Skrót danych aktywacji.
+        /// </summary>
+        internal static KluczLokalizacja SkrotDanychAktywacji
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "SkrotDanychAktywacji"); }
+        }
+
+        /// <summary>
+        /// Zaszyfrowany czas ostatniego uruchomienia programu.
+        /// </summary>
+        internal static KluczLokalizacja OstatnieUruchomienie
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "OstatnieUruchomienie"); }
+        }
+
+        /// <summary>
+        /// Nazwa użytkownika podana przy aktywacji.
+        /// </summary>
+        internal static KluczLokalizacja Uzytkownik
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "Uzytkownik"); }
+        }
+
+        /// <summary>
+        /// Licznik uruchomień programu.
+        /// </summary>
+        internal static KluczLokalizacja LicznikUruchomien
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "LicznikUruchomien"); }
+        }
+
+        /// <summary>
+        /// Czy ostatnia weryfikacja licencji w serwisie była prawidłowa.
+        /// </summary>
+        internal static KluczLokalizacja OstatniaWeryfikacjaPrawidlowa
+        {
+            get { return new KluczLokalizacja(Sciezki.EWydanieService, "OstatniaWeryfikacjaPrawidlowa"); }
+        }
+
+        #endregion
     }
 
     #endregion

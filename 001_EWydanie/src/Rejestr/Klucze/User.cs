@@ -125,6 +125,70 @@ namespace EWydanie.Rejestr.Klucze
         }
 
         #endregion
+
+        #region *** Klucze używane przez ObslugaRejestru ***
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja AktywacjaWyswietlajKomunikaty
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "AktywacjaWyswietlajKomunikaty"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja AktywacjaBylDrugiKomunikatZblizajacySieKoniecAktywacji
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "AktywacjaBylDrugiKomunikatZblizajacySieKoniecAktywacji"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja IloscZainstalowanychSystemowWindows
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "IloscZainstalowanychSystemowWindows"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja IloscUzyc
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "IloscUzyc"); }
+        }
+
+        /// <summary>
+        /// Klucz dający dostęp do informacji o lokalizacji klucza.
+        /// </summary>
+        internal static KluczLokalizacja PierwszeWywolanie
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "PierwszeWywolanie"); }
+        }
+
+        #endregion
+
+        #region *** Przypomnienia i aktualizacje ***
+
+        /// <summary>
+        /// Czy pokazywać przypomnienie o końcu aktywacji.
+        /// </summary>
+        internal static KluczLokalizacja PokazujProgramAktualizujacy
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "PokazujProgramAktualizujacy"); }
+        }
+
+        /// <summary>
+        /// Czy sprawdzać aktualizacje po uruchomieniu programu.
+        /// </summary>
+        internal static KluczLokalizacja SprawdzajAutomatyczniePoUruchomieniu
+        {
+            get { return new KluczLokalizacja(Sciezki.AplikacjeNordazo, "SprawdzajAutomatyczniePoUruchomieniu"); }
+        }
+
+        #endregion
     }
 
     #endregion

@@ -161,6 +161,12 @@ namespace EWydanie.Teksty.Informacje
         /// </summary>
         public static string FormatDatyOrazCzasu { get { return (string) "dd-MM-yyyy - HH:mm"; } }
         public static string FormatDatyBezCzasu { get { return (string) "dd-MM-yyyy"; } }
+        /// <summary>
+        /// Separator bajtów w tekście BitConverter.ToString, usuwany ze skrótu.
+        /// </summary>
+        public static string FormatGuid { get { return (string) "-"; } }
+        public static string ManagementScope { get { return (string) "SELECT * FROM Win32_Processor"; } }
+        public static string GetElementProperty { get { return (string) "SerialNumber"; } }
 
         public static string InformacjaAplikacjaZmianyWymagajaPonownegoUruchomienia
         {

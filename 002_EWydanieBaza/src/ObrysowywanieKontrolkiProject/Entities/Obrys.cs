@@ -6,5 +6,14 @@ namespace ObrysowywanieKontrolkiProject.Entities
     public class Obrys
     {
         public ObrysLink Link { get; set; }
+
+        // Prostokąt obrysu w pikselach obrazka strony.
+        public int X { get; set; }
+
+        public int Y { get; set; }
+
+        public int Szerokosc { get; set; }
+
+        public int Wysokosc { get; set; }
     }
 }

@@ -1,0 +1,12 @@
+namespace EWydanie.AktywacjaWebService
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "AplikacjaDezaktywacjaAsystent", WrapperNamespace = "http://ws.publisher.example/soap/AppReg", IsWrapped = true)]
+    public class AplikacjaDezaktywacjaAsystentRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "", Order = 0)]
+        public AktywacjaAsystentInfo aktywacjaAplikacjiInfo;
+    }
+}

@@ -1,0 +1,15 @@
+namespace EWydanie.AktywacjaWebService
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "PrzypomnijNazweUzytkownika", WrapperNamespace = "http://ws.publisher.example/soap/AppReg", IsWrapped = true)]
+    public class PrzypomnijNazweUzytkownikaRequest
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "", Order = 0)]
+        public string emailUzytkownicy;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "", Order = 1)]
+        public string[] Uzytkownik;
+    }
+}

@@ -1,0 +1,12 @@
+namespace EWydanie.EWydanieWebService
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName = "PobierzListePublikacjiInfoResponse", WrapperNamespace = "http://ws.publisher.example/soap/NordazoEWydanie", IsWrapped = true)]
+    public class PobierzListePublikacjiInfoResponse
+    {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "", Order = 0)]
+        public KomunikatEWydanieLista komunikatEWydanieLista;
+    }
+}

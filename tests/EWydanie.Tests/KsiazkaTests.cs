@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using EWydanie.Aktywacja;
+using EWydanieBaza.Entities;
+using EWydanieTypyWyliczeniowe;
+using EWydanieUstawienia;
+using Klasy;
+using ObrysowywanieKontrolkiProject.Controls;
+using ObrysowywanieKontrolkiProject.Entities;
+using ObrysowywanieKontrolkiProject.Enums;
+using Xunit;
+
+namespace EWydanie.Tests
+{
+    /// <summary>
+    /// The reading side (jobs J6, J7, J9, J11): a three-page publication in the library, opened in the
+    /// book window of the main window. The calls run in a domain configured with EWydanie.exe.config.
+    /// </summary>
+    public class KsiazkaTests : IDisposable
+    {
+        private readonly AppDomain _domena;
+        private readonly Program _program;
+
+        public KsiazkaTests()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            _domena = AppDomain.CreateDomain("Ksiazka", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
+            _program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+        }
+
+        public void Dispose()
+        {
+            _program.Zamknij();
+            AppDomain.Unload(_domena);
+        }
+
+        [Fact]
+        public void KsiazkaPokazujePierwszaStroneMiniaturyILinkIPrzechodziDoStrony()
+        {
+            Assert.Equal("OknoKsiazka 1 3 5 True | 2 2 3 True", _program.Ksiazka());
+        }
+
+        [Fact]
+        public void LinkOtwieraStroneArtykuluDopasowanaDoSzerokosciAZamknietaWracaDoKsiazki()
+        {
+            Assert.Equal("OknoStrona 3 True True True | OknoKsiazka True", _program.StronaZLinku());
+        }
+
+        /// <summary>The program's calls, made in the domain configured with EWydanie.exe.config.</summary>
+        public class Program : MarshalByRefObject
+        {
+            private OknoGlowne _glowne;
+            private string _biblioteka;
+
+            private static Produkt NowyProdukt()
+            {
+                var obrys = new Obrys { X = 10, Y = 20, Szerokosc = 30, Wysokosc = 40, Link = new ObrysLink { ZrodloLinku = ObrysZrodloLinku.INTERNA, CelLinku = ObrysCelLinku.ARTYKUL, OtwieranaTresc = ObrysLinkOtwieranaTresc.ARTYKUL, IdArtykul = 5 } };
+                return new Produkt
+                {
+                    Id = "k1", IdProdukt = 8, IdProduktRodzic = 2, Rok = 2020, IdTyp = 1, NumerWRoku = 3, NumerCalkowity = 40, IloscStron = 3,
+                    DataWydania = new DateTime(2020, 2, 3), Nazwa = "Nk1", NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "", MiniaturaNieaktywna = "",
+                    Artykuly = new List<Artykul> { new Artykul { idArtykul = 5, strona = 3 } },
+                    ObrysowaneObrazki = new List<ObrysowanyObrazek> { new ObrysowanyObrazek { NumerStrony = 1, Obrysy = new List<Obrys> { obrys } } }
+                };
+            }
+
+            /// <summary>The library package of the product, encrypted as OknoListaPublikacji stores it.</summary>
+            private static void ZapiszWBibliotece(Produkt produkt)
+            {
+                var zrodlo = Path.Combine(Ustawienia.SciezkaTymczasowa, Guid.NewGuid().ToString());
+                Directory.CreateDirectory(Path.Combine(zrodlo, Ustawienia.KatalogGrafik));
+                using (var plik = File.Create(Path.Combine(zrodlo, Ustawienia.PlikXmlProdukt)))
+                    new XmlSerializer(typeof(Produkt)).Serialize(plik, produkt);
+                for (int i = 1; i <= produkt.IloscStron; i++)
+                    using (var strona = new Bitmap(200, 300))
+                        strona.Save(Path.Combine(zrodlo, Ustawienia.KatalogGrafik, i + Ustawienia.RozszerzenieZaszyfrowane), ImageFormat.Png);
+
+                string haslo = SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek() + new AktywacjaAplikacji().PobierzInformacje(false).KluczStart;
+                Publikacja.PobierzKatalogiISzyfruj(zrodlo, zrodlo + "_enc", string.Empty, haslo);
+                Mechanizmy.setSciezkaLokalizacjaPublikacji(produkt, Ustawienia.RozszerzenieSpakowanegoArchiwum);
+                Directory.CreateDirectory(Path.GetDirectoryName(Ustawienia.sciezkaLokalizacjaPublikacji));
+                new Pakowanie().PackZip(zrodlo + "_enc", Ustawienia.sciezkaLokalizacjaPublikacji);
+            }
+
+            private OknoKsiazka OtworzKsiazke()
+            {
+                _glowne = new OknoGlowne(null);
+                // The main window is shown without its start-up (splash, licence check, shelf): the
+                // tests begin behind that check.
+                _glowne.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _glowne, "OknoGlowne_Load");
+                _glowne.Show();
+                _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-ksiazka-" + Guid.NewGuid().ToString("N"));
+                Ustawienia.LokalizacjaPublikacji = _biblioteka;
+                var produkt = NowyProdukt();
+                ZapiszWBibliotece(produkt);
+                Mechanizmy.setSciezkaLokalizacjaPublikacji("");
+
+                _glowne.OtworzOknoKsiazka(produkt);
+                var ksiazka = (OknoKsiazka)_glowne.MdiChildren.Single();
+                // Thumbnails come from a worker thread that hands them over through the message loop.
+                for (int i = 0; i < 200 && ksiazka.Controls.Find("3", true).Length == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                return ksiazka;
+            }
+
+            private static T Pole<T>(object obiekt, string nazwa)
+            {
+                return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
+            }
+
+            private string Menu(string przycisk)
+            {
+                return Pole<ToolStripItem>(_glowne.menuGorne2, przycisk).Available.ToString();
+            }
+
+            public string Ksiazka()
+            {
+                var ksiazka = OtworzKsiazke();
+                var prawa = Pole<PictureBox>(ksiazka, "GfEGnj0L8f");
+                var lewa = Pole<PictureBox>(ksiazka, "rl8GBbVN5I");
+                var link = prawa.Controls.OfType<ShapePanel>().Single();
+                string poOtwarciu = string.Join(" ", ksiazka.Name, prawa.Tag, Pole<FlowLayoutPanel>(ksiazka, "S8dGNdEqM8").Controls.Count, link.Obrys.Link.IdArtykul, Menu("buttonIdzDoStrony"));
+
+                ksiazka.PrzejdzDoStrony(3);
+                return poOtwarciu + " | " + string.Join(" ", ksiazka.Strona, lewa.Tag, prawa.Tag, lewa.Image != null && prawa.Image != null);
+            }
+
+            public string StronaZLinku()
+            {
+                var ksiazka = OtworzKsiazke();
+                var link = Pole<PictureBox>(ksiazka, "GfEGnj0L8f").Controls.OfType<ShapePanel>().Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+                var strona = (OknoStrona)_glowne.ActiveMdiChild;
+                var suwak = Pole<TrackBar>(strona, "trackBarPowiekszenia");
+                strona.UstawWymiaryPublic(TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_SZEROKOSC);
+                string wynik = string.Join(" ", strona.Name, strona.Strona, Pole<PictureBox>(strona, "obrazek").Image != null, suwak.Value == suwak.Maximum, Menu("buttonZamknijStrone"));
+
+                _glowne.GetType().GetMethod("ZamknijStrone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_glowne, null);
+                return wynik + " | " + string.Join(" ", _glowne.ActiveMdiChild.Name, Menu("buttonWrocNaDrugiRegal"));
+            }
+
+            public void Zamknij()
+            {
+                if (_glowne == null)
+                    return;
+                foreach (var okno in _glowne.MdiChildren)
+                    okno.Close();
+                _glowne.Dispose();
+                EWydanieBaza.NHibernateSessionManager.Instance.CloseSessionFactory();
+                if (Directory.Exists(_biblioteka))
+                    Directory.Delete(_biblioteka, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using EWydanie.Aktywacja;
+using EWydanieBaza.Entities;
+using EWydanieUstawienia;
+using Klasy;
+using Xunit;
+
+namespace EWydanie.Tests
+{
+    /// <summary>
+    /// The library side (jobs J2, J3, J4): the shelves of a main window that is built but not shown,
+    /// and the cover refresh they run first. No licence is activated here, so the service lists come
+    /// back empty and the refresh only marks its year. The calls run in a domain configured with
+    /// EWydanie.exe.config.
+    /// </summary>
+    public class RegalTests : IDisposable
+    {
+        private readonly AppDomain _domena;
+        private readonly Program _program;
+
+        public RegalTests()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            _domena = AppDomain.CreateDomain("Regal", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
+            _program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+        }
+
+        public void Dispose()
+        {
+            _program.Zamknij();
+            AppDomain.Unload(_domena);
+        }
+
+        [Fact]
+        public void RegalTytulowPokazujeOkladkeKazdegoTytuluPoOdswiezeniuRoku()
+        {
+            Assert.Equal("True 18 True 1", _program.RegalProduktow());
+        }
+
+        [Fact]
+        public void RegalWydanPokazujeNumeryRokuIOtwieraPobrany()
+        {
+            Assert.Equal("True True 2020 False True | OknoKsiazka w2", _program.RegalWydan());
+        }
+
+        [Fact]
+        public void OkladkaPobieranaTylkoGdyNieMaJejLokalnie()
+        {
+            Assert.Equal("True True True zmieniona False", _program.Okladki());
+        }
+
+        /// <summary>The program's calls, made in the domain configured with EWydanie.exe.config.</summary>
+        public class Program : MarshalByRefObject
+        {
+            private OknoGlowne _glowne;
+            private string _biblioteka;
+
+            private void Biblioteka()
+            {
+                _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-regal-" + Guid.NewGuid().ToString("N"));
+                Ustawienia.LokalizacjaPublikacji = _biblioteka;
+                Directory.CreateDirectory(_biblioteka);
+            }
+
+            private static Produkt Wydanie(string id, int numerWRoku, string sciezka)
+            {
+                return new Produkt
+                {
+                    Id = id, IdProdukt = 50 + numerWRoku, IdProduktRodzic = 11, Rok = 2020, IdTyp = 2, Grupa = 2, NumerWRoku = numerWRoku, NumerCalkowity = numerWRoku, IloscStron = 1,
+                    DataWydania = new DateTime(2020, 1, numerWRoku), Nazwa = "N" + id, NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "bi", MiniaturaNieaktywna = "bi_pusty", Sciezka = sciezka
+                };
+            }
+
+            /// <summary>The main window is not shown, so its child windows are loaded by calling their Load handler.</summary>
+            private static void Zaladuj(Form okno)
+            {
+                okno.GetType().GetMethod(okno.GetType().Name + "_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, new object[] { okno, EventArgs.Empty });
+            }
+
+            private static List<T> Kontrolki<T>(Control rodzic)
+            {
+                var wynik = new List<T>();
+                foreach (Control c in rodzic.Controls)
+                {
+                    if (c is T)
+                        wynik.Add((T)(object)c);
+                    wynik.AddRange(Kontrolki<T>(c));
+                }
+                return wynik;
+            }
+
+            /// <summary>The library package of the product, encrypted as OknoListaPublikacji stores it.</summary>
+            private static void ZapiszWBibliotece(Produkt produkt)
+            {
+                var zrodlo = Path.Combine(Ustawienia.SciezkaTymczasowa, Guid.NewGuid().ToString());
+                Directory.CreateDirectory(Path.Combine(zrodlo, Ustawienia.KatalogGrafik));
+                using (var plik = File.Create(Path.Combine(zrodlo, Ustawienia.PlikXmlProdukt)))
+                    new XmlSerializer(typeof(Produkt)).Serialize(plik, produkt);
+                using (var strona = new Bitmap(20, 30))
+                    strona.Save(Path.Combine(zrodlo, Ustawienia.KatalogGrafik, 1 + Ustawienia.RozszerzenieZaszyfrowane), ImageFormat.Png);
+
+                string haslo = SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek() + new AktywacjaAplikacji().PobierzInformacje(false).KluczStart;
+                Publikacja.PobierzKatalogiISzyfruj(zrodlo, zrodlo + "_enc", string.Empty, haslo);
+                Mechanizmy.setSciezkaLokalizacjaPublikacji(produkt, Ustawienia.RozszerzenieSpakowanegoArchiwum);
+                Directory.CreateDirectory(Path.GetDirectoryName(Ustawienia.sciezkaLokalizacjaPublikacji));
+                new Pakowanie().PackZip(zrodlo + "_enc", Ustawienia.sciezkaLokalizacjaPublikacji);
+            }
+
+            public string RegalProduktow()
+            {
+                _glowne = new OknoGlowne(null);
+                Biblioteka();
+                var regal = new OknoRegalProdukty { MdiParent = _glowne };
+                Zaladuj(regal);
+                var miniatury = Kontrolki<MiniaturaProduktu>(regal);
+                return string.Join(" ", _glowne.ListaAktualizacjiOkladekMax.Contains(DateTime.Now.Year), miniatury.Count, miniatury.All(m => m.Miniatura != null), Kontrolki<PolkaSpod>(regal).Count);
+            }
+
+            public string RegalWydan()
+            {
+                _glowne = new OknoGlowne(null);
+                Biblioteka();
+                Publikacja.zapiszHistorie(Wydanie("w1", 1, null));
+                var pobrany = Wydanie("w2", 2, null);
+                pobrany.StatusPobrania = Publikacja.PlikPublikacji.Spakowany;
+                Publikacja.zapiszHistorie(pobrany);
+                ZapiszWBibliotece(pobrany);
+
+                var regal = new OknoRegal(11, 2020, 2) { MdiParent = _glowne };
+                Zaladuj(regal);
+                var ksiazki = Kontrolki<Ksiazka>(regal).OrderBy(k => k.Produkt.NumerWRoku).ToList();
+                string wynik = string.Join(" ", _glowne.CzyJestAktualizacjaOkladki(new IdProduktRodzicRok(11, 2020)), regal.Text.EndsWith(" 2020"), Kontrolki<global::EWydanie.Kontrolki.PrzelacznikRocznik>(regal).Single().Rok, ksiazki[0].Aktywna, ksiazki[1].Aktywna);
+
+                typeof(Ksiazka).GetMethod("Ksiazka_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ksiazki[1], new object[] { ksiazki[1], EventArgs.Empty });
+                var otwarte = _glowne.MdiChildren.Single(o => !o.IsDisposed);
+                return wynik + " | " + string.Join(" ", otwarte.GetType().Name, ((OknoKsiazka)otwarte).Produkt.Id);
+            }
+
+            public string Okladki()
+            {
+                Biblioteka();
+                var obraz = Path.Combine(_biblioteka, "okladka.png");
+                using (var bitmapa = new Bitmap(4, 4))
+                    bitmapa.Save(obraz, ImageFormat.Png);
+                var ws = new EWydanieWs.EWydanieWs();
+
+                var nowy = Wydanie("c1", 1, new Uri(obraz).AbsoluteUri);
+                bool zapisany = ws.ZapiszProdukt(nowy);
+                var znany = Wydanie("c1", 1, "http://127.0.0.1:9/brak.png");
+                znany.Nazwa = "zmieniona";
+                bool zaktualizowany = ws.AktualizujProdukt(znany);
+                bool bezOkladki = ws.AktualizujProdukt(Wydanie("c2", 2, "http://127.0.0.1:9/brak.png"));
+
+                return string.Join(" ", zapisany, File.Exists(Mechanizmy.PobierzSciezkePlikuOkladki(nowy)), zaktualizowany, Produkt.PobierzProduktZBazy("c1").Nazwa, bezOkladki);
+            }
+
+            public void Zamknij()
+            {
+                if (_glowne != null)
+                {
+                    foreach (var okno in _glowne.MdiChildren)
+                        okno.Close();
+                    _glowne.Dispose();
+                }
+                EWydanieBaza.NHibernateSessionManager.Instance.CloseSessionFactory();
+                if (_biblioteka != null && Directory.Exists(_biblioteka))
+                    Directory.Delete(_biblioteka, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using EWydanie.Aktywacja;
+using EWydanie.EWydanieWebService;
+using Xunit;
+
+namespace EWydanie.Tests
+{
+    /// <summary>
+    /// The program's own service clients against the stand-in server (stubs/Serwer), started under Mono on a free
+    /// port. The clients read their endpoints from EWydanie.exe.config, so they run in an application domain whose
+    /// configuration is that file pointed at the server's port.
+    /// </summary>
+    [Collection("Rejestr")]
+    public class SerwerTests : IDisposable
+    {
+        private readonly string _katalog = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly Process _serwer;
+        private readonly AppDomain _domena;
+        private readonly Klient _klient;
+
+        public SerwerTests()
+        {
+            Directory.CreateDirectory(_katalog);
+            Produkt produkt = new Produkt { Id = "p1", IdProdukt = 11, IdProduktRodzic = 10, Rok = 2024, NumerWRoku = 2, IdTyp = 1, Sciezka = "p1.zip", DataWydania = "2024-02-01" };
+            using (FileStream plik = File.Create(Path.Combine(_katalog, "katalog.xml")))
+                new XmlSerializer(typeof(Produkt[])).Serialize(plik, new[] { produkt });
+            File.WriteAllText(Path.Combine(_katalog, "p1.zip"), "pakiet");
+
+            TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
+            wolny.Start();
+            int port = ((IPEndPoint)wolny.LocalEndpoint).Port;
+            wolny.Stop();
+
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            _serwer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Serwer.exe") + "\" " + port + " \"" + _katalog + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            _serwer.StandardOutput.ReadLine();
+
+            string konfiguracja = Path.Combine(_katalog, "EWydanie.config");
+            File.WriteAllText(konfiguracja, File.ReadAllText(Path.Combine(bin, "EWydanie.exe.config")).Replace("127.0.0.1:8731", "127.0.0.1:" + port));
+            _domena = AppDomain.CreateDomain("Serwer", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = konfiguracja });
+            _klient = (Klient)_domena.CreateInstanceAndUnwrap(typeof(Klient).Assembly.FullName, typeof(Klient).FullName);
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(_domena);
+            _serwer.Kill();
+            _serwer.WaitForExit();
+            Directory.Delete(_katalog, true);
+        }
+
+        [Fact]
+        public void AktywacjaJestOdrzucanaINicNieJestZapisane()
+        {
+            Assert.Equal("False True True", _klient.Aktywuj());
+        }
+
+        [Fact]
+        public void PublikacjaZKataloguWracaZAdresemPlikuKtorySiePobiera()
+        {
+            KomunikatEWydanie komunikat = _klient.PobierzPublikacjeInfo("p1");
+
+            Assert.True(komunikat.Status);
+            Assert.Equal("pakiet", new WebClient().DownloadString(komunikat.PublikacjaInfo.Sciezka));
+        }
+
+        [Fact]
+        public void NieznanaPublikacjaJestOdrzucana()
+        {
+            KomunikatEWydanie komunikat = _klient.PobierzPublikacjeInfo("brak");
+
+            Assert.False(komunikat.Status);
+            Assert.NotEqual(0, komunikat.KodBledu);
+            Assert.Null(komunikat.PublikacjaInfo.Id);
+        }
+
+        /// <summary>The calls, made in the domain configured for the server.</summary>
+        public class Klient : MarshalByRefObject
+        {
+            /// <summary>The activation window's call. Returns its result, whether the server's refusal was shown (and closed) and whether no key is stored.</summary>
+            public string Aktywuj()
+            {
+                string pokazane = "";
+                TimerCallback zamknij = _ =>
+                {
+                    try
+                    {
+                        foreach (Form okno in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            pokazane += Teksty(okno);
+                            okno.BeginInvoke(new Action(okno.Close));
+                        }
+                    }
+                    catch (InvalidOperationException) { }
+                };
+                using (new System.Threading.Timer(zamknij, null, 500, 500))
+                {
+                    bool wykonano = new AktywacjaAplikacji().Aktywuj(Enums.RodzajAktywacji.DO_PRENUMERATY, new AktywacjaWebService.AktywacjaAplikacjiInfo { Uzytkownik = "u", Haslo = "h" });
+                    System.IO.File.WriteAllText("/tmp/wcfcheck/dbg.txt", pokazane);
+                    return wykonano + " " + pokazane + " " + string.IsNullOrEmpty(new AktywacjaAplikacji().PobierzInformacje(false).Klucz);
+                }
+            }
+
+            private static string Teksty(Control kontrolka)
+            {
+                return kontrolka.Text + string.Concat(kontrolka.Controls.Cast<Control>().Select(Teksty));
+            }
+
+            /// <summary>The download window's call (OknoListaPublikacji.PobierzKomunikatOPublikacjach).</summary>
+            public KomunikatEWydanie PobierzPublikacjeInfo(string id)
+            {
+                using (NordazoEWydaniePortTypeClient port = new NordazoEWydaniePortTypeClient())
+                    return port.PobierzPublikacjeInfo(id, 0, 0, 0, "", 0, Properties.Settings.Default.IdAplikacja, "", "");
+            }
+        }
+    }
+}
