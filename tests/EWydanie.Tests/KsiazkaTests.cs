@@ -23,22 +23,33 @@ namespace EWydanie.Tests
     /// The reading side (jobs J6, J7, J9, J11): a three-page publication in the library, opened in the
     /// book window of the main window. The calls run in a domain configured with EWydanie.exe.config.
     /// </summary>
-    public class KsiazkaTests : IDisposable
+    public class KsiazkaTests : IClassFixture<KsiazkaTests.Domena>
     {
-        private readonly AppDomain _domena;
         private readonly Program _program;
 
-        public KsiazkaTests()
+        public KsiazkaTests(Domena domena)
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            _domena = AppDomain.CreateDomain("Ksiazka", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
-            _program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+            _program = domena.Program;
         }
 
-        public void Dispose()
+        /// <summary>One domain for the class: Mono's window system does not outlive a second one.</summary>
+        public class Domena : IDisposable
         {
-            _program.Zamknij();
-            AppDomain.Unload(_domena);
+            private readonly AppDomain _domena;
+            public readonly Program Program;
+
+            public Domena()
+            {
+                string bin = AppDomain.CurrentDomain.BaseDirectory;
+                _domena = AppDomain.CreateDomain("Ksiazka", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
+                Program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+            }
+
+            public void Dispose()
+            {
+                Program.Zamknij();
+                AppDomain.Unload(_domena);
+            }
         }
 
         [Fact]
@@ -91,19 +102,22 @@ namespace EWydanie.Tests
 
             private OknoKsiazka OtworzKsiazke()
             {
-                _glowne = new OknoGlowne(null);
-                // The main window is shown without its start-up (splash, licence check, shelf): the
-                // tests begin behind that check.
-                _glowne.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _glowne, "OknoGlowne_Load");
-                _glowne.Show();
-                _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-ksiazka-" + Guid.NewGuid().ToString("N"));
-                Ustawienia.LokalizacjaPublikacji = _biblioteka;
+                if (_glowne == null)
+                {
+                    _glowne = new OknoGlowne(null);
+                    // The main window is shown without its start-up (splash, licence check, shelf):
+                    // the tests begin behind that check.
+                    _glowne.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _glowne, "OknoGlowne_Load");
+                    _glowne.Show();
+                    _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-ksiazka-" + Guid.NewGuid().ToString("N"));
+                    Ustawienia.LokalizacjaPublikacji = _biblioteka;
+                    ZapiszWBibliotece(NowyProdukt());
+                }
                 var produkt = NowyProdukt();
-                ZapiszWBibliotece(produkt);
                 Mechanizmy.setSciezkaLokalizacjaPublikacji("");
 
                 _glowne.OtworzOknoKsiazka(produkt);
-                var ksiazka = (OknoKsiazka)_glowne.MdiChildren.Single();
+                var ksiazka = (OknoKsiazka)_glowne.ActiveMdiChild;
                 // Thumbnails come from a worker thread that hands them over through the message loop.
                 for (int i = 0; i < 200 && ksiazka.Controls.Find("3", true).Length == 0; i++)
                 {

@@ -23,20 +23,19 @@ namespace EWydanie.Tests
     /// </summary>
     public class RegalTests : IDisposable
     {
-        private readonly AppDomain _domena;
         private readonly Program _program;
 
         public RegalTests()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            _domena = AppDomain.CreateDomain("Regal", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
-            _program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+            var domena = AppDomain.CreateDomain("Regal", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
+            _program = (Program)domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
         }
 
+        /// <summary>The domain is not unloaded: unloading a domain that used Windows Forms aborts Mono.</summary>
         public void Dispose()
         {
             _program.Zamknij();
-            AppDomain.Unload(_domena);
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace EWydanie.Tests
         [Fact]
         public void AktywacjaJestOdrzucanaINicNieJestZapisane()
         {
-            Assert.Equal("False True True", _klient.Aktywuj());
+            Assert.Equal("False True True", _klient.Aktywuj(_katalog));
         }
 
         [Fact]
@@ -87,8 +87,10 @@ namespace EWydanie.Tests
         public class Klient : MarshalByRefObject
         {
             /// <summary>The activation window's call. Returns its result, whether the server's refusal was shown (and closed) and whether no key is stored.</summary>
-            public string Aktywuj()
+            public string Aktywuj(string lokalizacjaPublikacji)
             {
+                // As the main window does at start, from the user's configuration.
+                EWydanieUstawienia.Ustawienia.LokalizacjaPublikacji = lokalizacjaPublikacji;
                 string pokazane = "";
                 TimerCallback zamknij = _ =>
                 {
@@ -105,8 +107,7 @@ namespace EWydanie.Tests
                 using (new System.Threading.Timer(zamknij, null, 500, 500))
                 {
                     bool wykonano = new AktywacjaAplikacji().Aktywuj(Enums.RodzajAktywacji.DO_PRENUMERATY, new AktywacjaWebService.AktywacjaAplikacjiInfo { Uzytkownik = "u", Haslo = "h" });
-                    System.IO.File.WriteAllText("/tmp/wcfcheck/dbg.txt", pokazane);
-                    return wykonano + " " + pokazane + " " + string.IsNullOrEmpty(new AktywacjaAplikacji().PobierzInformacje(false).Klucz);
+                    return wykonano + " " + pokazane.Contains("Serwer zastępczy nie aktywuje programu.") + " " + string.IsNullOrEmpty(new AktywacjaAplikacji().PobierzInformacje(false).Klucz);
                 }
             }
 

@@ -33,6 +33,20 @@ namespace EWydanie.Kontrolki
 
         #endregion
 
+        public PrzelacznikStron()
+        {
+            InitializeComponent();
+
+            // The dimmed button images are rebuilt from the designer's ones; the hover colour is
+            // the one the book window's arrows use.
+            obrazPrzejdzDoPoczatku = PictureBox_PrzelacznikStron_PrzejdzDoPoczatku.Image;
+            obrazPoprzedniaStrona = PictureBox_PrzelacznikStron_PoprzedniaStrona.Image;
+            obrazNastepnaStrona = PictureBox_PrzelacznikStron_NastepnaStrona.Image;
+            obrazPrzejdzDoKonca = PictureBox_PrzelacznikStron_PrzejdzDoKonca.Image;
+            kolorTlaPrzyciskuNieaktywnego = PictureBox_PrzelacznikStron_PrzejdzDoPoczatku.BackColor;
+            kolorTlaPrzyciskuAktywnego = Color.WhiteSmoke;
+        }
+
         #region Zdarzenia
 
         /// <summary>
