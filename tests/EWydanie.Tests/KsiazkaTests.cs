@@ -32,23 +32,21 @@ namespace EWydanie.Tests
             _program = domena.Program;
         }
 
-        /// <summary>One domain for the class: Mono's window system does not outlive a second one.</summary>
+        /// <summary>One domain for the class, not unloaded: unloading a domain that used Windows Forms aborts Mono.</summary>
         public class Domena : IDisposable
         {
-            private readonly AppDomain _domena;
             public readonly Program Program;
 
             public Domena()
             {
                 string bin = AppDomain.CurrentDomain.BaseDirectory;
-                _domena = AppDomain.CreateDomain("Ksiazka", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
-                Program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+                var domena = AppDomain.CreateDomain("Ksiazka", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
+                Program = (Program)domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
             }
 
             public void Dispose()
             {
                 Program.Zamknij();
-                AppDomain.Unload(_domena);
             }
         }
 
