@@ -32,7 +32,7 @@ namespace EWydanie.Tests
         /// The server package: product XML and one page, encrypted with the default password and
         /// packed with the marker, as OknoListaPublikacji downloads it.
         /// </summary>
-        private static string PaczkaZSerwera(Produkt produkt)
+        internal static string PaczkaZSerwera(Produkt produkt)
         {
             var zrodlo = NowyKatalog();
             using (var plik = File.Create(Path.Combine(zrodlo, Ustawienia.PlikXmlProdukt)))

@@ -34,20 +34,28 @@ namespace EWydanie.Tests
                 new XmlSerializer(typeof(Produkt[])).Serialize(plik, new[] { produkt });
             File.WriteAllText(Path.Combine(_katalog, "p1.zip"), "pakiet");
 
+            string konfiguracja;
+            _serwer = UruchomSerwer(_katalog, out konfiguracja);
+            _domena = AppDomain.CreateDomain("Serwer", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = konfiguracja });
+            _klient = (Klient)_domena.CreateInstanceAndUnwrap(typeof(Klient).Assembly.FullName, typeof(Klient).FullName);
+        }
+
+        /// <summary>Starts the server on a free port over the catalogue folder and writes there a configuration pointed at it.</summary>
+        internal static Process UruchomSerwer(string katalog, out string konfiguracja)
+        {
             TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
             wolny.Start();
             int port = ((IPEndPoint)wolny.LocalEndpoint).Port;
             wolny.Stop();
 
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            _serwer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Serwer.exe") + "\" " + port + " \"" + _katalog + "\"")
+            Process serwer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Serwer.exe") + "\" " + port + " \"" + katalog + "\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
-            _serwer.StandardOutput.ReadLine();
+            serwer.StandardOutput.ReadLine();
 
-            string konfiguracja = Path.Combine(_katalog, "EWydanie.config");
+            konfiguracja = Path.Combine(katalog, "EWydanie.config");
             File.WriteAllText(konfiguracja, File.ReadAllText(Path.Combine(bin, "EWydanie.exe.config")).Replace("127.0.0.1:8731", "127.0.0.1:" + port));
-            _domena = AppDomain.CreateDomain("Serwer", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = konfiguracja });
-            _klient = (Klient)_domena.CreateInstanceAndUnwrap(typeof(Klient).Assembly.FullName, typeof(Klient).FullName);
+            return serwer;
         }
 
         public void Dispose()

@@ -95,7 +95,9 @@ namespace EWydanie.Okna.Aktywacja
                         // the OknoGlowne property before the dialog closes this way, otherwise
                         // this line throws.
                         this.oknoGlowne.niePytajPrzyZamykaniuOkna = true;
-                        this.oknoGlowne.Close();
+                        // Posted, so the main window closes once the modal loop has ended (Mono
+                        // ignores a close of a window that a modal dialog still disables).
+                        this.oknoGlowne.BeginInvoke(new Action(this.oknoGlowne.Close));
                     }
                     break;
 

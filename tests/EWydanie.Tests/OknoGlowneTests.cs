@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EWydanie.Aktywacja;
+using EWydanie.Okna;
+using EWydanie.Okna.Aktywacja;
+using EWydanie.Rejestr;
+using EWydanieBaza.Entities;
+using EWydanieUstawienia;
+using TekstyProject;
+using Bledy = TekstyProject.Bledy;
+using Klasy;
+using Xunit;
+using Klucze = EWydanie.Rejestr.Klucze;
+
+namespace EWydanie.Tests
+{
+    /// <summary>J1, J12, J13, J20-J22 in a domain never unloaded (that aborts Mono after Windows Forms). J23 would start a process.</summary>
+    [Collection("Rejestr")]
+    public class OknoGlowneTests : IClassFixture<OknoGlowneTests.Domena>
+    {
+        private const string Konfiguracja = "EWydanie.exe.config";
+        private readonly Program _program;
+
+        public OknoGlowneTests(Domena domena) { _program = domena.Program; }
+
+        public class Domena : IDisposable
+        {
+            public readonly Program Program = WDomenie<Program>(Konfiguracja);
+            public void Dispose() { Program.Zamknij(); }
+        }
+
+        internal static T WDomenie<T>(string konfiguracja)
+        {
+            var domena = AppDomain.CreateDomain(typeof(T).FullName, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, konfiguracja) });
+            return (T)domena.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
+        }
+
+        [Fact]
+        public void StartBezLicencjiPokazujeAktywacjeAJejAnulowanieZamykaProgram()
+        {
+            // Its own domain: closing the program closes the domain's database.
+            var program = WDomenie<Program>(Konfiguracja);
+            try
+            {
+                Assert.Equal("OknoAktywacja True | OknoKomunikatu Pytanie " + Tresci.PytanieZamknacEWydanie + " | True True True", program.Start());
+            }
+            finally
+            {
+                program.Zamknij();
+            }
+        }
+
+        [Fact]
+        public void ZmianaKataloguPublikacjiNaSciezkeSpozaWzorcaJestOdrzucana()
+        {
+            Assert.Equal("True | OknoKomunikatu Błąd " + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | False True", _program.Opcje());
+        }
+
+        [Fact]
+        public void SprawdzenieAktualizacjiBezAdresuKonczySieBledemPolaczenia()
+        {
+            Assert.Equal(Bledy.Inne.BladPolaczenieInternetoweOgolny, _program.Aktualizacja());
+        }
+
+        [Fact]
+        public void OknoOProgramiePokazujeSieIZamyka()
+        {
+            Assert.Equal("OknoAbout O programie", _program.Menu("programSubMenuInformacjeOProgramie", DialogResult.Cancel));
+        }
+
+        [Fact]
+        public void LinkDoSklepuBezPolaczeniaPokazujeBlad()
+        {
+            Assert.Equal("OknoKomunikatu Błąd połączenia " + Bledy.Inne.BladPolaczenieInternetowe, _program.Menu("buttonZamowPrenumerate", DialogResult.OK));
+        }
+
+        [Fact]
+        public void ZamkniecieProgramuPytaIUsuwaWypakowanaPublikacje()
+        {
+            Assert.Equal("OknoKomunikatu Pytanie " + NapisyPytania.PotwierdzenieZamknieciaProgramu + " True False", _program.Zamkniecie());
+        }
+
+        /// <summary>The calls, made in the domain; Zamknij puts back the registry values they write.</summary>
+        public class Program : MarshalByRefObject
+        {
+            private static readonly KluczLokalizacja[] Zapisywane = { Klucze.Machine.LicznikUruchomien, Klucze.Machine.OstatniaWeryfikacjaPrawidlowa, Klucze.User.SprawdzajAutomatyczniePoUruchomieniu };
+            private readonly object[] _rejestr = Zapisywane.Select(k => k.SciezkaLokalizacja.KluczGlowny.OpenSubKey(k.SciezkaLokalizacja.Sciezka)?.GetValue(k.Klucz)).ToArray();
+            private readonly string _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-okno-" + Guid.NewGuid());
+
+            public Program()
+            {
+                // Mono reads settings from the EWydanie.exe.config beside the program, not the domain's.
+                using (var port = new EWydanieWebService.NordazoEWydaniePortTypeClient())
+                    Properties.Settings.Default["serviceUrl"] = port.Endpoint.Address.Uri.AbsoluteUri;
+            }
+
+            /// <summary>Calls while a timer (ticking in modal loops) answers modal windows (None: not yet); returns what they showed.</summary>
+            private static string Odpowiadaj(Func<Form, DialogResult> odpowiedz, Action wywolanie)
+            {
+                var pokazane = new List<string>();
+                var odpowiedziane = new HashSet<Form>();
+                using (var zegar = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    zegar.Tick += (s, e) =>
+                    {
+                        foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o.Modal && !odpowiedziane.Contains(o)).ToArray())
+                        {
+                            DialogResult wynik = odpowiedz(okno);
+                            if (wynik == DialogResult.None)
+                                continue;
+                            odpowiedziane.Add(okno);
+                            pokazane.Add(okno.GetType().Name + " " + okno.Text + string.Concat(okno.Controls.OfType<TextBox>().Select(t => " " + t.Text)));
+                            okno.BeginInvoke(new Action(() => okno.DialogResult = wynik));
+                        }
+                    };
+                    zegar.Start();
+                    wywolanie();
+                }
+                return string.Join(" | ", pokazane);
+            }
+
+            private static void Czekaj(Func<bool> warunek)
+            {
+                for (int i = 0; i < 1500 && !warunek(); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+
+            /// <summary>The main window, by default without its start-up: the jobs begin behind the licence check.</summary>
+            private OknoGlowne BezStartu(bool start = false)
+            {
+                var glowne = new OknoGlowne(null);
+                Ustawienia.LokalizacjaPublikacji = Directory.CreateDirectory(_biblioteka).FullName;
+                if (!start)
+                    glowne.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), glowne, "OknoGlowne_Load");
+                glowne.Show();
+                return glowne;
+            }
+
+            private static string Kliknij(OknoGlowne glowne, string pozycja, Func<Form, DialogResult> odpowiedz)
+            {
+                return Odpowiadaj(odpowiedz, ((ToolStripItem)typeof(MenuGorne).GetField(pozycja, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(glowne.menuGorne2)).PerformClick);
+            }
+
+            public string Menu(string pozycja, DialogResult odpowiedz)
+            {
+                using (var glowne = BezStartu())
+                    return Kliknij(glowne, pozycja, o => odpowiedz);
+            }
+
+            /// <summary>The real start: Load (splash, worker, database), then the worker's completion.</summary>
+            public string Start()
+            {
+                OknoGlowne glowne = null;
+                string poPowitaniu = "";
+                string pokazane = Odpowiadaj(o =>
+                {
+                    if (!(o is OknoAktywacja) || poPowitaniu != "")
+                        return o is OknoAktywacja ? DialogResult.Cancel : DialogResult.Yes;
+                    // Closing closes the database a thread of Load opens: wait for it.
+                    EWydanieBaza.NHibernateSessionManager.Instance.ToString();
+                    poPowitaniu = " " + !Application.OpenForms.OfType<OknoStartowe>().Any();
+                    return DialogResult.None;
+                }, () =>
+                {
+                    glowne = BezStartu(true);
+                    Czekaj(() => glowne.niePytajPrzyZamykaniuOkna && !Application.OpenForms.OfType<OknoAktywacja>().Any());
+                });
+                // The main window closes by itself, unasked.
+                string przyZamknieciu = Odpowiadaj(o => DialogResult.Cancel, () => Czekaj(() => glowne.IsDisposed));
+                return "OknoAktywacja" + poPowitaniu + pokazane.Substring(pokazane.IndexOf(" | ")) + " | "
+                    + string.Join(" ", przyZamknieciu == "", glowne.IsDisposed, File.Exists(Ustawienia.PlikBazaEWydaniePelnaSciezka));
+            }
+
+            public string Opcje()
+            {
+                using (var glowne = BezStartu())
+                {
+                    Kliknij(glowne, "programSubMenuUstawienia", o => DialogResult.Cancel);
+                    var opcje = Application.OpenForms.OfType<OknoOpcje>().Single();
+                    var katalog = opcje.Controls.Find("tbKatalogPublikacji", true)[0];
+                    string wynik = (katalog.Text == Ustawienia.LokalizacjaPublikacji) + " | ";
+                    katalog.Text = _biblioteka + "-nowa";
+                    wynik += Odpowiadaj(o => DialogResult.OK, ((Button)opcje.Controls.Find("btnZatwierdz", true)[0]).PerformClick) + " | ";
+                    return wynik + string.Join(" ", Directory.Exists(katalog.Text), opcje.Visible);
+                }
+            }
+
+            public string Aktualizacja()
+            {
+                string tekst = null;
+                using (var glowne = BezStartu())
+                    Kliknij(glowne, "buttonAktualizacja", o =>
+                    {
+                        tekst = o.Controls.Find("labelInformacja", true).FirstOrDefault()?.Text;
+                        return tekst == Teksty.Informacje.Aktualizacja.InformacjaAktualizacjaTrwaSprawdzanieDostepnychAktualizacji ? DialogResult.None : DialogResult.Cancel;
+                    });
+                return tekst;
+            }
+
+            public string Zamkniecie()
+            {
+                var glowne = BezStartu();
+                var wypakowana = Ustawienia.sciezkaWypakowanaPublikacja = Directory.CreateDirectory(Path.Combine(Ustawienia.SciezkaTymczasowa, Guid.NewGuid().ToString())).FullName;
+                return string.Join(" ", Odpowiadaj(o => DialogResult.Yes, glowne.Close), glowne.IsDisposed, Directory.Exists(wypakowana));
+            }
+
+            internal static Produkt Wydanie()
+            {
+                return new Produkt
+                {
+                    Id = "d1", IdProdukt = 9, IdProduktRodzic = 2, Rok = 2021, IdTyp = 1, NumerWRoku = 4, NumerCalkowity = 41, IloscStron = 1,
+                    DataWydania = new DateTime(2021, 3, 4), Nazwa = "N", NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "", MiniaturaNieaktywna = ""
+                };
+            }
+
+            /// <summary>J8 as the issues shelf asks for it: what was shown, book opened, in library, history status, download left over.</summary>
+            public string Pobierz()
+            {
+                using (var glowne = BezStartu())
+                {
+                    var koniec = DateTime.Now.AddMinutes(1);
+                    string pokazane = Odpowiadaj(o => o is OknoListaPublikacji && DateTime.Now < koniec ? DialogResult.None : DialogResult.OK,
+                        () => glowne.OtworzOknoPobieraniaPublikacji(Wydanie()));
+                    var ksiazka = glowne.ActiveMdiChild as OknoKsiazka;
+                    return pokazane + " | " + string.Join(" ", ksiazka == null ? "" : ksiazka.Produkt.Id, Publikacja.JestPlikPublikacji(Wydanie()),
+                        Produkt.PobierzProduktZBazy("d1")?.StatusPobrania, Directory.GetFiles(Ustawienia.SciezkaTymczasowa, "*_d1*").Any());
+                }
+            }
+
+            /// <summary>J18's verification itself: SprawdzLicencjeCyklicznie starts it only for an active licence.</summary>
+            public string Weryfikacja()
+            {
+                using (var glowne = BezStartu())
+                {
+                    ObslugaRejestru.VNha3FYk2E(true);
+                    string pokazane = Odpowiadaj(o => DialogResult.OK, () =>
+                    {
+                        new AktywacjaAplikacji(glowne).UruchomSprawdzanieAktywacji();
+                        Czekaj(() => !ObslugaRejestru.sdiaK90cUV());
+                    });
+                    return string.Join(" ", ObslugaRejestru.sdiaK90cUV(), pokazane, glowne.Visible);
+                }
+            }
+
+            public void Zamknij()
+            {
+                foreach (Form okno in Application.OpenForms.Cast<Form>().ToArray())
+                    okno.Dispose();
+                for (int i = 0; i < Zapisywane.Length; i++)
+                    using (var k = Zapisywane[i].SciezkaLokalizacja.KluczGlowny.CreateSubKey(Zapisywane[i].SciezkaLokalizacja.Sciezka))
+                        if (_rejestr[i] == null) k.DeleteValue(Zapisywane[i].Klucz, false); else k.SetValue(Zapisywane[i].Klucz, _rejestr[i]);
+                // A main window built since set it from the user's configuration.
+                Ustawienia.LokalizacjaPublikacji = Directory.CreateDirectory(_biblioteka).FullName;
+                EWydanieBaza.NHibernateSessionManager.Instance.CloseSessionFactory();
+                Directory.Delete(_biblioteka, true);
+            }
+        }
+    }
+}
