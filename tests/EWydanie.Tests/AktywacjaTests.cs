@@ -14,22 +14,10 @@ namespace EWydanie.Tests
     /// client from EWydanie.exe.config, so the calls run in an application domain configured with that file. No
     /// service is called and no key is made: the data written below carries no stored digest.
     /// </summary>
-    public class AktywacjaTests : IDisposable
+    public class AktywacjaTests
     {
-        private readonly AppDomain _domena;
-        private readonly Program _program;
-
-        public AktywacjaTests()
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            _domena = AppDomain.CreateDomain("Aktywacja", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
-            _program = (Program)_domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
-        }
-
-        public void Dispose()
-        {
-            AppDomain.Unload(_domena);
-        }
+        /// <summary>The domain is not unloaded: unloading a domain that used Windows Forms aborts Mono.</summary>
+        private readonly Program _program = OknoGlowneTests.WDomenie<Program>("EWydanie.exe.config");
 
         [Fact]
         public void DaneAktywacjiBezZapisanegoSkrotuNiePrzechodzaSprawdzeniaIZnikajaPoUsunieciu()

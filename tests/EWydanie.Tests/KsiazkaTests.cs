@@ -35,14 +35,7 @@ namespace EWydanie.Tests
         /// <summary>One domain for the class, not unloaded: unloading a domain that used Windows Forms aborts Mono.</summary>
         public class Domena : IDisposable
         {
-            public readonly Program Program;
-
-            public Domena()
-            {
-                string bin = AppDomain.CurrentDomain.BaseDirectory;
-                var domena = AppDomain.CreateDomain("Ksiazka", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
-                Program = (Program)domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
-            }
+            public readonly Program Program = OknoGlowneTests.WDomenie<Program>("EWydanie.exe.config");
 
             public void Dispose()
             {

@@ -23,14 +23,7 @@ namespace EWydanie.Tests
     /// </summary>
     public class RegalTests : IDisposable
     {
-        private readonly Program _program;
-
-        public RegalTests()
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            var domena = AppDomain.CreateDomain("Regal", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EWydanie.exe.config") });
-            _program = (Program)domena.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
-        }
+        private readonly Program _program = OknoGlowneTests.WDomenie<Program>("EWydanie.exe.config");
 
         /// <summary>The domain is not unloaded: unloading a domain that used Windows Forms aborts Mono.</summary>
         public void Dispose()

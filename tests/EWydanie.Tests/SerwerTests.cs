@@ -23,7 +23,6 @@ namespace EWydanie.Tests
     {
         private readonly string _katalog = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly Process _serwer;
-        private readonly AppDomain _domena;
         private readonly Klient _klient;
 
         public SerwerTests()
@@ -36,8 +35,7 @@ namespace EWydanie.Tests
 
             string konfiguracja;
             _serwer = UruchomSerwer(_katalog, out konfiguracja);
-            _domena = AppDomain.CreateDomain("Serwer", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = konfiguracja });
-            _klient = (Klient)_domena.CreateInstanceAndUnwrap(typeof(Klient).Assembly.FullName, typeof(Klient).FullName);
+            _klient = OknoGlowneTests.WDomenie<Klient>(konfiguracja);
         }
 
         /// <summary>Starts the server on a free port over the catalogue folder and writes there a configuration pointed at it.</summary>
@@ -60,7 +58,6 @@ namespace EWydanie.Tests
 
         public void Dispose()
         {
-            AppDomain.Unload(_domena);
             _serwer.Kill();
             _serwer.WaitForExit();
             Directory.Delete(_katalog, true);
