@@ -55,6 +55,18 @@ namespace EWydanie.Tests
             Assert.Equal("OknoStrona 3 True True True | OknoKsiazka True", _program.StronaZLinku());
         }
 
+        [Fact]
+        public void PlikPublikacjiOtwieraSieWKsiazce()
+        {
+            Assert.Equal("OknoKsiazka k1 1 True", _program.KsiazkaZPliku());
+        }
+
+        [Fact]
+        public void DrukowanieStronyPokazujeOknoDrukowaniaAAnulowaneNicNieZmienia()
+        {
+            Assert.Equal("DialogForm Print True", _program.Drukuj());
+        }
+
         /// <summary>The program's calls, made in the domain configured with EWydanie.exe.config.</summary>
         public class Program : MarshalByRefObject
         {
@@ -91,7 +103,7 @@ namespace EWydanie.Tests
                 new Pakowanie().PackZip(zrodlo + "_enc", Ustawienia.sciezkaLokalizacjaPublikacji);
             }
 
-            private OknoKsiazka OtworzKsiazke()
+            private OknoKsiazka OtworzKsiazke(Func<string> plik = null)
             {
                 if (_glowne == null)
                 {
@@ -107,7 +119,10 @@ namespace EWydanie.Tests
                 var produkt = NowyProdukt();
                 Mechanizmy.setSciezkaLokalizacjaPublikacji("");
 
-                _glowne.OtworzOknoKsiazka(produkt);
+                if (plik == null)
+                    _glowne.OtworzOknoKsiazka(produkt);
+                else
+                    _glowne.OtworzPublikacjeZKliknieciaWPlik(plik());
                 var ksiazka = (OknoKsiazka)_glowne.ActiveMdiChild;
                 // Thumbnails come from a worker thread that hands them over through the message loop.
                 for (int i = 0; i < 200 && ksiazka.Controls.Find("3", true).Length == 0; i++)
@@ -140,12 +155,39 @@ namespace EWydanie.Tests
                 return poOtwarciu + " | " + string.Join(" ", ksiazka.Strona, lewa.Tag, prawa.Tag, lewa.Image != null && prawa.Image != null);
             }
 
+            private OknoStrona OtworzStrone()
+            {
+                var link = Pole<PictureBox>(OtworzKsiazke(), "GfEGnj0L8f").Controls.OfType<ShapePanel>().Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+                return (OknoStrona)_glowne.ActiveMdiChild;
+            }
+
+            /// <summary>J5 as from a start argument: a copy of the library package, opened as a file.</summary>
+            public string KsiazkaZPliku()
+            {
+                string kopia = null;
+                var ksiazka = OtworzKsiazke(() =>
+                {
+                    foreach (var okno in _glowne.MdiChildren)
+                        okno.Close();
+                    Mechanizmy.setSciezkaLokalizacjaPublikacji(NowyProdukt(), Ustawienia.RozszerzenieSpakowanegoArchiwum);
+                    File.Copy(Ustawienia.sciezkaLokalizacjaPublikacji, kopia = Path.Combine(_biblioteka, "kopia" + Ustawienia.RozszerzenieSpakowanegoArchiwum));
+                    return kopia;
+                });
+                return string.Join(" ", ksiazka.Name, ksiazka.Produkt.Id, ksiazka.Strona, File.Exists(kopia));
+            }
+
+            /// <summary>J10 from the menu, over a page opened from a link; Xvfb has no printer.</summary>
+            public string Drukuj()
+            {
+                OtworzStrone();
+                // Cancelled: with no printer, OK ends in the InvalidPrinterException Print throws (the program catches none).
+                return OknoGlowneTests.Program.Kliknij(_glowne, "buttonDrukuj", o => DialogResult.Cancel) + " " + (_glowne.ActiveMdiChild is OknoStrona);
+            }
+
             public string StronaZLinku()
             {
-                var ksiazka = OtworzKsiazke();
-                var link = Pole<PictureBox>(ksiazka, "GfEGnj0L8f").Controls.OfType<ShapePanel>().Single();
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
-                var strona = (OknoStrona)_glowne.ActiveMdiChild;
+                var strona = OtworzStrone();
                 var suwak = Pole<TrackBar>(strona, "trackBarPowiekszenia");
                 strona.UstawWymiaryPublic(TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_SZEROKOSC);
                 string wynik = string.Join(" ", strona.Name, strona.Strona, Pole<PictureBox>(strona, "obrazek").Image != null, suwak.Value == suwak.Maximum, Menu("buttonZamknijStrone"));

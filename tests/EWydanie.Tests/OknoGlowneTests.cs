@@ -80,6 +80,32 @@ namespace EWydanie.Tests
         }
 
         [Fact]
+        public void InformacjaOLicencjiPokazujeZapisaneDane()
+        {
+            Assert.Equal("klucz |  Kowalski | True", _program.InformacjaOLicencji());
+        }
+
+        [Fact]
+        public void ZwolnienieLicencjiOdrzuconePrzezSerwerPytaOUsuniecieDanychLokalnych()
+        {
+            string katalog = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, konfiguracja;
+            var serwer = SerwerTests.UruchomSerwer(katalog, out konfiguracja);
+            var program = WDomenie<Program>(konfiguracja);
+            try
+            {
+                Assert.Equal("OknoKomunikatu Pytanie " + Teksty.Pytania.Aktywacja.PytanieZwalnianieLicencji + " | OknoKomunikatu Błąd Serwer zastępczy nie aktywuje programu. | OknoKomunikatu Pytanie "
+                    + Teksty.Pytania.Aktywacja.PytanieUsunDaneAktywacyjneMimoBledu + " | klucz True", program.ZwolnijLicencje());
+            }
+            finally
+            {
+                program.Zamknij();
+                serwer.Kill();
+                serwer.WaitForExit();
+                Directory.Delete(katalog, true);
+            }
+        }
+
+        [Fact]
         public void ZamkniecieProgramuPytaIUsuwaWypakowanaPublikacje()
         {
             Assert.Equal("OknoKomunikatu Pytanie " + NapisyPytania.PotwierdzenieZamknieciaProgramu + " True False", _program.Zamkniecie());
@@ -100,7 +126,7 @@ namespace EWydanie.Tests
             }
 
             /// <summary>Calls while a timer (ticking in modal loops) answers modal windows (None: not yet); returns what they showed.</summary>
-            private static string Odpowiadaj(Func<Form, DialogResult> odpowiedz, Action wywolanie)
+            internal static string Odpowiadaj(Func<Form, DialogResult> odpowiedz, Action wywolanie)
             {
                 var pokazane = new List<string>();
                 var odpowiedziane = new HashSet<Form>();
@@ -144,7 +170,7 @@ namespace EWydanie.Tests
                 return glowne;
             }
 
-            private static string Kliknij(OknoGlowne glowne, string pozycja, Func<Form, DialogResult> odpowiedz)
+            internal static string Kliknij(OknoGlowne glowne, string pozycja, Func<Form, DialogResult> odpowiedz)
             {
                 return Odpowiadaj(odpowiedz, ((ToolStripItem)typeof(MenuGorne).GetField(pozycja, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(glowne.menuGorne2)).PerformClick);
             }
@@ -203,6 +229,45 @@ namespace EWydanie.Tests
                         return tekst == Teksty.Informacje.Aktualizacja.InformacjaAktualizacjaTrwaSprawdzanieDostepnychAktualizacji ? DialogResult.None : DialogResult.Cancel;
                     });
                 return tekst;
+            }
+
+            /// <summary>J15 over activation data with no stored digest (no key is made), removed after.</summary>
+            public string InformacjaOLicencji()
+            {
+                ObslugaRejestru.wRkaXFT992("klucz");
+                ObslugaRejestru.xEcaF8O97R("Kowalski");
+                ObslugaRejestru.mgFaEd9sHd(new DateTime(2030, 1, 2));
+                try
+                {
+                    using (var glowne = BezStartu())
+                    {
+                        Kliknij(glowne, "subMenuInformacjaOLicencji", o => DialogResult.Cancel);
+                        var okno = Application.OpenForms.OfType<OknoAktywacjaInformacja>().Single();
+                        string[] pola = new[] { "textBoxKlucz", "textBoxImieNazwisko", "textBoxOkresWaznosci" }.Select(n => okno.Controls.Find(n, true)[0].Text).ToArray();
+                        okno.Close();
+                        return string.Join(" | ", pola[0], pola[1], pola[2].EndsWith("do " + new DateTime(2030, 1, 2).ToString(Teksty.Informacje.Inne.FormatDatyInny)));
+                    }
+                }
+                finally
+                {
+                    ObslugaRejestru.PdcrK6fRkC();
+                }
+            }
+
+            /// <summary>J16 from the menu: Yes to the question, No to removing the data anyway (Yes would restart the process).</summary>
+            public string ZwolnijLicencje()
+            {
+                ObslugaRejestru.wRkaXFT992("klucz");
+                try
+                {
+                    int n = 0;
+                    using (var glowne = BezStartu())
+                        return Kliknij(glowne, "subMenuZwolnijLicencje", o => ++n == 1 ? DialogResult.Yes : DialogResult.No) + " | " + ObslugaRejestru.SlOa6lOKti() + " " + glowne.Visible;
+                }
+                finally
+                {
+                    ObslugaRejestru.PdcrK6fRkC();
+                }
             }
 
             public string Zamkniecie()
