@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,7 +20,7 @@ using Klucze = EWydanie.Rejestr.Klucze;
 
 namespace EWydanie.Tests
 {
-    /// <summary>J1, J12, J13, J20-J22 in a domain never unloaded (that aborts Mono after Windows Forms). J23 would start a process.</summary>
+    /// <summary>J1, J12, J13, J20-J22 in a domain never unloaded (that aborts Mono after Windows Forms). J23 in a process of its own.</summary>
     [Collection("Rejestr")]
     public class OknoGlowneTests : IClassFixture<OknoGlowneTests.Domena>
     {
@@ -109,6 +110,33 @@ namespace EWydanie.Tests
         public void ZamkniecieProgramuPytaIUsuwaWypakowanaPublikacje()
         {
             Assert.Equal("OknoKomunikatu Pytanie " + NapisyPytania.PotwierdzenieZamknieciaProgramu + " True False", _program.Zamkniecie());
+        }
+
+        [Fact]
+        public void RestartUruchamiaProgramPonownieIKonczyBiezacy()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Restart.exe") + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["RESTART_PLIK"] = plik;
+            Process pierwszy = Process.Start(start);
+            string[] id = { };
+            try
+            {
+                for (int i = 0; i < 300 && id.Length < 2; i++, Thread.Sleep(100))
+                    id = File.Exists(plik) ? File.ReadAllText(plik).Split(' ') : id;
+                Assert.True(pierwszy.WaitForExit(5000));
+                Assert.Equal(2, id.Length);
+                Assert.Equal(pierwszy.Id.ToString(), id[0]);
+                Assert.NotEqual(id[0], id[1]);
+            }
+            finally
+            {
+                if (!pierwszy.HasExited)
+                    pierwszy.Kill();
+                File.Delete(plik);
+                if (Directory.Exists(plik + ".d"))
+                    Directory.Delete(plik + ".d", true);
+            }
         }
 
         /// <summary>The calls, made in the domain; Zamknij puts back the registry values they write.</summary>
