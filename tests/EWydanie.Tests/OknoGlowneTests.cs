@@ -254,7 +254,9 @@ namespace EWydanie.Tests
                     Kliknij(glowne, "buttonAktualizacja", o =>
                     {
                         tekst = o.Controls.Find("labelInformacja", true).FirstOrDefault()?.Text;
-                        return tekst == Teksty.Informacje.Aktualizacja.InformacjaAktualizacjaTrwaSprawdzanieDostepnychAktualizacji ? DialogResult.None : DialogResult.Cancel;
+                        // Answered only once the check has ended: before Load (the designer's text) or while it
+                        // runs, closing would wait for the check thread, which waits for this thread.
+                        return tekst == "labelInformacja" || tekst == Teksty.Informacje.Aktualizacja.InformacjaAktualizacjaTrwaSprawdzanieDostepnychAktualizacji ? DialogResult.None : DialogResult.Cancel;
                     });
                 return tekst;
             }
