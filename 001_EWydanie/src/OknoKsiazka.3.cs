@@ -375,17 +375,17 @@ namespace EWydanie
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void plM_Scroll(object sender, EventArgs e)
         {
-            int noweDodanie = new Miniatura().Height + EWydanieUstawienia.Ustawienia.SzerokoscOdstepuMiniatury;
+            int noweDodanie = new Miniatura().Width + EWydanieUstawienia.Ustawienia.SzerokoscOdstepuMiniatury;
 
-            int AktualnaPozycja = S8dGNdEqM8.VerticalScroll.Value;
+            int AktualnaPozycja = S8dGNdEqM8.HorizontalScroll.Value;
 
-            // Scrolls the strip up by one thumbnail height plus the gap. If less than that is left
-            // above, the step is cut to what remains. With a step of 130 and the position at 50,
+            // Scrolls the strip left by one thumbnail width plus the gap. If less than that is left
+            // before it, the step is cut to what remains. With a step of 130 and the position at 50,
             // roznica is -80, the step becomes 50 and the strip lands at 0 rather than going
             // negative.
             int roznica = AktualnaPozycja - noweDodanie;
 
-            // Already at the top, so there is nothing to scroll.
+            // Already at the start, so there is nothing to scroll.
             if (AktualnaPozycja == 0)
             {
                 return;
@@ -396,12 +396,12 @@ namespace EWydanie
                 noweDodanie = noweDodanie + roznica;
             }
 
-            int nowaWartosc = S8dGNdEqM8.VerticalScroll.Value - noweDodanie;
+            int nowaWartosc = S8dGNdEqM8.HorizontalScroll.Value - noweDodanie;
 
-            S8dGNdEqM8.VerticalScroll.Value = nowaWartosc;
+            S8dGNdEqM8.HorizontalScroll.Value = nowaWartosc;
             // Setting the same value a second time looks redundant, but removing it can leave the
             // scroll bar and the panel contents out of step, so keep both assignments.
-            S8dGNdEqM8.VerticalScroll.Value = nowaWartosc;
+            S8dGNdEqM8.HorizontalScroll.Value = nowaWartosc;
         }
     }
 }
