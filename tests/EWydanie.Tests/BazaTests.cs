@@ -21,7 +21,7 @@ namespace EWydanie.Tests
     {
         public BazaFolder()
         {
-            Ustawienia.LokalizacjaPublikacji = Path.Combine(Path.GetTempPath(), "ewydanie-testy-" + Guid.NewGuid().ToString("N"));
+            Ustawienia.LokalizacjaPublikacji = OknoGlowneTests.NowyKatalog("ewydanie-testy");
             Directory.CreateDirectory(Ustawienia.LokalizacjaPublikacji);
         }
 

@@ -112,7 +112,7 @@ namespace EWydanie.Tests
                     // the tests begin behind that check.
                     _glowne.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _glowne, "OknoGlowne_Load");
                     _glowne.Show();
-                    _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-ksiazka-" + Guid.NewGuid().ToString("N"));
+                    _biblioteka = OknoGlowneTests.NowyKatalog("ewydanie-ksiazka");
                     Ustawienia.LokalizacjaPublikacji = _biblioteka;
                     ZapiszWBibliotece(NowyProdukt());
                 }

@@ -35,6 +35,12 @@ namespace EWydanie.Tests
             public void Dispose() { Program.Zamknij(); }
         }
 
+        /// <summary>A new temporary folder name without digits: with the stand-in hidden strings the database path replaces "766".</summary>
+        internal static string NowyKatalog(string nazwa)
+        {
+            return Path.Combine(Path.GetTempPath(), nazwa + "-" + new string(Guid.NewGuid().ToString("N").Select(z => (char)('a' + z % 16)).ToArray()));
+        }
+
         internal static T WDomenie<T>(string konfiguracja)
         {
             var domena = AppDomain.CreateDomain(typeof(T).FullName, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, konfiguracja) });
@@ -144,7 +150,7 @@ namespace EWydanie.Tests
         {
             private static readonly KluczLokalizacja[] Zapisywane = { Klucze.Machine.LicznikUruchomien, Klucze.Machine.OstatniaWeryfikacjaPrawidlowa, Klucze.User.SprawdzajAutomatyczniePoUruchomieniu };
             private readonly object[] _rejestr = Zapisywane.Select(k => k.SciezkaLokalizacja.KluczGlowny.OpenSubKey(k.SciezkaLokalizacja.Sciezka)?.GetValue(k.Klucz)).ToArray();
-            private readonly string _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-okno-" + Guid.NewGuid());
+            private readonly string _biblioteka = NowyKatalog("ewydanie-okno");
 
             public Program()
             {

@@ -57,7 +57,7 @@ namespace EWydanie.Tests
 
             private void Biblioteka()
             {
-                _biblioteka = Path.Combine(Path.GetTempPath(), "ewydanie-regal-" + Guid.NewGuid().ToString("N"));
+                _biblioteka = OknoGlowneTests.NowyKatalog("ewydanie-regal");
                 Ustawienia.LokalizacjaPublikacji = _biblioteka;
                 Directory.CreateDirectory(_biblioteka);
             }

@@ -21,7 +21,7 @@ namespace EWydanie.Tests
     [Collection("Rejestr")]
     public class SerwerTests : IDisposable
     {
-        private readonly string _katalog = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string _katalog = OknoGlowneTests.NowyKatalog("ewydanie-serwer");
         private readonly Process _serwer;
         private readonly Klient _klient;
 
