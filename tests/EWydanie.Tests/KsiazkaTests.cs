@@ -86,7 +86,7 @@ namespace EWydanie.Tests
             }
 
             /// <summary>The library package of the product, encrypted as OknoListaPublikacji stores it.</summary>
-            private static void ZapiszWBibliotece(Produkt produkt)
+            internal static void ZapiszWBibliotece(Produkt produkt)
             {
                 var zrodlo = Path.Combine(Ustawienia.SciezkaTymczasowa, Guid.NewGuid().ToString());
                 Directory.CreateDirectory(Path.Combine(zrodlo, Ustawienia.KatalogGrafik));

@@ -89,23 +89,6 @@ namespace EWydanie.Tests
                 return wynik;
             }
 
-            /// <summary>The library package of the product, encrypted as OknoListaPublikacji stores it.</summary>
-            private static void ZapiszWBibliotece(Produkt produkt)
-            {
-                var zrodlo = Path.Combine(Ustawienia.SciezkaTymczasowa, Guid.NewGuid().ToString());
-                Directory.CreateDirectory(Path.Combine(zrodlo, Ustawienia.KatalogGrafik));
-                using (var plik = File.Create(Path.Combine(zrodlo, Ustawienia.PlikXmlProdukt)))
-                    new XmlSerializer(typeof(Produkt)).Serialize(plik, produkt);
-                using (var strona = new Bitmap(20, 30))
-                    strona.Save(Path.Combine(zrodlo, Ustawienia.KatalogGrafik, 1 + Ustawienia.RozszerzenieZaszyfrowane), ImageFormat.Png);
-
-                string haslo = SzyfrowanieDeszyfrowanie.getPasswordPrzedrostek() + new AktywacjaAplikacji().PobierzInformacje(false).KluczStart;
-                Publikacja.PobierzKatalogiISzyfruj(zrodlo, zrodlo + "_enc", string.Empty, haslo);
-                Mechanizmy.setSciezkaLokalizacjaPublikacji(produkt, Ustawienia.RozszerzenieSpakowanegoArchiwum);
-                Directory.CreateDirectory(Path.GetDirectoryName(Ustawienia.sciezkaLokalizacjaPublikacji));
-                new Pakowanie().PackZip(zrodlo + "_enc", Ustawienia.sciezkaLokalizacjaPublikacji);
-            }
-
             public string RegalProduktow()
             {
                 _glowne = new OknoGlowne(null);
@@ -124,7 +107,7 @@ namespace EWydanie.Tests
                 var pobrany = Wydanie("w2", 2, null);
                 pobrany.StatusPobrania = Publikacja.PlikPublikacji.Spakowany;
                 Publikacja.zapiszHistorie(pobrany);
-                ZapiszWBibliotece(pobrany);
+                KsiazkaTests.Program.ZapiszWBibliotece(pobrany);
 
                 var regal = new OknoRegal(11, 2020, 2) { MdiParent = _glowne };
                 Zaladuj(regal);
