@@ -27,6 +27,11 @@ namespace EWydanie
         private System.Windows.Forms.Label labelData;
         private PictureBoxEx pictureBoxEx1;
 
+        public Ksiazka()
+        {
+            InitializeComponent();
+        }
+
         public Image Image
         {
             get { return okladka; }

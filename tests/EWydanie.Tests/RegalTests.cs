@@ -40,7 +40,7 @@ namespace EWydanie.Tests
         [Fact]
         public void RegalWydanPokazujeNumeryRokuIOtwieraPobrany()
         {
-            Assert.Equal("True True 2020 False True | OknoKsiazka w2", _program.RegalWydan());
+            Assert.Equal("True True 2020 NUMER 1/2020 False NUMER 2/2020 True | OknoKsiazka w2", _program.RegalWydan());
         }
 
         [Fact]
@@ -112,9 +112,12 @@ namespace EWydanie.Tests
                 var regal = new OknoRegal(11, 2020, 2) { MdiParent = _glowne };
                 Zaladuj(regal);
                 var ksiazki = Kontrolki<Ksiazka>(regal).OrderBy(k => k.Produkt.NumerWRoku).ToList();
-                string wynik = string.Join(" ", _glowne.CzyJestAktualizacjaOkladki(new IdProduktRodzicRok(11, 2020)), regal.Text.EndsWith(" 2020"), Kontrolki<global::EWydanie.Kontrolki.PrzelacznikRocznik>(regal).Single().Rok, ksiazki[0].Aktywna, ksiazki[1].Aktywna);
+                string wynik = string.Join(" ", _glowne.CzyJestAktualizacjaOkladki(new IdProduktRodzicRok(11, 2020)), regal.Text.EndsWith(" 2020"), Kontrolki<global::EWydanie.Kontrolki.PrzelacznikRocznik>(regal).Single().Rok,
+                    string.Join(" ", ksiazki.Select(k => k.Controls.Find("labelNumer", true).Single().Text + " " + k.Aktywna)));
 
-                typeof(Ksiazka).GetMethod("Ksiazka_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ksiazki[1], new object[] { ksiazki[1], EventArgs.Empty });
+                // A click on the number label, as a user clicks the tile.
+                var numer = ksiazki[1].Controls.Find("labelNumer", true).Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numer, new object[] { EventArgs.Empty });
                 var otwarte = _glowne.MdiChildren.Single(o => !o.IsDisposed);
                 return wynik + " | " + string.Join(" ", otwarte.GetType().Name, ((OknoKsiazka)otwarte).Produkt.Id);
             }
