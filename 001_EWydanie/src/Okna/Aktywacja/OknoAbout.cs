@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Windows.Forms;
+using AssemblyInfoProject;
 using EWydanieMechanizmy;
 using MyInfoDialog;
 using TekstyProject;
@@ -20,6 +22,13 @@ namespace EWydanie.Okna.Aktywacja
         ///<summary> Zdarzenie on Load</summary>
         private void OknoAboutLoad(object sender, EventArgs e)
         {
+            // The captions "Tytuł", "Wersja" and "Wersja pliku" stay in front of their values.
+            AssemblyInfoElement info = new AssemblyInfoClass().Info(Assembly.GetExecutingAssembly());
+            etykietaTytul.Text += " " + (string.IsNullOrEmpty(info.AssemblyTitle) ? info.AssemblyProduct : info.AssemblyTitle);
+            etykietaWersja.Text += " " + info.AssemblyVersion;
+            etykietaWersjaPliku.Text += " " + info.AssemblyFileVersion;
+            etykietaProducent.Text = info.AssemblyCompany;
+            etykietaPrawa.Text = info.AssemblyCopyright;
         }
 
         /// <summary> Zdarzenie po kliknieciu przycisku licencji</summary>
