@@ -75,9 +75,9 @@ namespace EWydanie.Tests
         }
 
         [Fact]
-        public void OknoOProgramiePokazujeSieIZamyka()
+        public void OknoOProgramiePokazujeWersjeProgramuIZamykaSie()
         {
-            Assert.Equal("OknoAbout O programie", _program.Menu("programSubMenuInformacjeOProgramie", DialogResult.Cancel));
+            Assert.Equal("OknoAbout O programie | Wersja 1.1.0.2", _program.OProgramie());
         }
 
         [Fact]
@@ -149,7 +149,8 @@ namespace EWydanie.Tests
         public class Program : MarshalByRefObject
         {
             private static readonly KluczLokalizacja[] Zapisywane = { Klucze.Machine.LicznikUruchomien, Klucze.Machine.OstatniaWeryfikacjaPrawidlowa, Klucze.User.SprawdzajAutomatyczniePoUruchomieniu };
-            private readonly object[] _rejestr = Zapisywane.Select(k => k.SciezkaLokalizacja.KluczGlowny.OpenSubKey(k.SciezkaLokalizacja.Sciezka)?.GetValue(k.Klucz)).ToArray();
+            // Closed at once: on Mono a key left open keeps the domain's own copy of its values, which a later write there saves over the others'.
+            private readonly object[] _rejestr = Zapisywane.Select(k => { using (var r = k.SciezkaLokalizacja.KluczGlowny.OpenSubKey(k.SciezkaLokalizacja.Sciezka)) return r?.GetValue(k.Klucz); }).ToArray();
             private readonly string _biblioteka = NowyKatalog("ewydanie-okno");
 
             public Program()
@@ -213,6 +214,18 @@ namespace EWydanie.Tests
             {
                 using (var glowne = BezStartu())
                     return Kliknij(glowne, pozycja, o => odpowiedz);
+            }
+
+            /// <summary>The about window's version label, read once the window shows (after its Load).</summary>
+            public string OProgramie()
+            {
+                string wersja = null;
+                using (var glowne = BezStartu())
+                    return Kliknij(glowne, "programSubMenuInformacjeOProgramie", o =>
+                    {
+                        wersja = o.Controls.Find("etykietaWersja", true)[0].Text;
+                        return o.Visible ? DialogResult.Cancel : DialogResult.None;
+                    }) + " | " + wersja;
             }
 
             /// <summary>The real start: Load (splash, worker, database), then the worker's completion.</summary>
@@ -336,7 +349,10 @@ namespace EWydanie.Tests
                 }
             }
 
-            /// <summary>J18's verification itself: SprawdzLicencjeCyklicznie starts it only for an active licence.</summary>
+            /// <summary>
+            /// J18's verification itself: SprawdzLicencjeCyklicznie starts it only for an active licence. The flag is read
+            /// once its thread has ended: Mono's registry, read from two threads at once, now and then answers a value as missing.
+            /// </summary>
             public string Weryfikacja()
             {
                 using (var glowne = BezStartu())
@@ -344,8 +360,10 @@ namespace EWydanie.Tests
                     ObslugaRejestru.VNha3FYk2E(true);
                     string pokazane = Odpowiadaj(o => DialogResult.OK, () =>
                     {
-                        new AktywacjaAplikacji(glowne).UruchomSprawdzanieAktywacji();
-                        Czekaj(() => !ObslugaRejestru.sdiaK90cUV());
+                        var aktywacja = new AktywacjaAplikacji(glowne);
+                        aktywacja.UruchomSprawdzanieAktywacji();
+                        var watek = (Thread)typeof(AktywacjaAplikacji).GetField("_threadCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aktywacja);
+                        Czekaj(() => watek == null || !watek.IsAlive);
                     });
                     return string.Join(" ", ObslugaRejestru.sdiaK90cUV(), pokazane, glowne.Visible);
                 }

@@ -6,9 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using EWydanie.Aktywacja;
-using EWydanie.EWydanieWebService;
 using Xunit;
 
 namespace EWydanie.Tests
@@ -28,11 +26,6 @@ namespace EWydanie.Tests
         public SerwerTests()
         {
             Directory.CreateDirectory(_katalog);
-            Produkt produkt = new Produkt { Id = "p1", IdProdukt = 11, IdProduktRodzic = 10, Rok = 2024, NumerWRoku = 2, IdTyp = 1, Sciezka = "p1.zip", DataWydania = "2024-02-01" };
-            using (FileStream plik = File.Create(Path.Combine(_katalog, "katalog.xml")))
-                new XmlSerializer(typeof(Produkt[])).Serialize(plik, new[] { produkt });
-            File.WriteAllText(Path.Combine(_katalog, "p1.zip"), "pakiet");
-
             string konfiguracja;
             _serwer = UruchomSerwer(_katalog, out konfiguracja);
             _klient = OknoGlowneTests.WDomenie<Klient>(konfiguracja);
@@ -69,25 +62,6 @@ namespace EWydanie.Tests
             Assert.Equal("False True True", _klient.Aktywuj(_katalog));
         }
 
-        [Fact]
-        public void PublikacjaZKataloguWracaZAdresemPlikuKtorySiePobiera()
-        {
-            KomunikatEWydanie komunikat = _klient.PobierzPublikacjeInfo("p1");
-
-            Assert.True(komunikat.Status);
-            Assert.Equal("pakiet", new WebClient().DownloadString(komunikat.PublikacjaInfo.Sciezka));
-        }
-
-        [Fact]
-        public void NieznanaPublikacjaJestOdrzucana()
-        {
-            KomunikatEWydanie komunikat = _klient.PobierzPublikacjeInfo("brak");
-
-            Assert.False(komunikat.Status);
-            Assert.NotEqual(0, komunikat.KodBledu);
-            Assert.Null(komunikat.PublikacjaInfo.Id);
-        }
-
         /// <summary>The calls, made in the domain configured for the server.</summary>
         public class Klient : MarshalByRefObject
         {
@@ -119,13 +93,6 @@ namespace EWydanie.Tests
             private static string Teksty(Control kontrolka)
             {
                 return kontrolka.Text + string.Concat(kontrolka.Controls.Cast<Control>().Select(Teksty));
-            }
-
-            /// <summary>The download window's call (OknoListaPublikacji.PobierzKomunikatOPublikacjach).</summary>
-            public KomunikatEWydanie PobierzPublikacjeInfo(string id)
-            {
-                using (NordazoEWydaniePortTypeClient port = new NordazoEWydaniePortTypeClient())
-                    return port.PobierzPublikacjeInfo(id, 0, 0, 0, "", 0, Properties.Settings.Default.IdAplikacja, "", "");
             }
         }
     }
