@@ -120,6 +120,23 @@ namespace EWydanie.Tests
         }
 
         [Fact]
+        public void PaczkaZachowujeZagniezdzoneKatalogi()
+        {
+            var zrodlo = NowyKatalog();
+            Directory.CreateDirectory(Path.Combine(zrodlo, "b", "c"));
+            File.WriteAllText(Path.Combine(zrodlo, "b", "c", "x.txt"), "glebiej");
+            File.WriteAllText(Path.Combine(zrodlo, "b", "x.txt"), "b");
+            var paczka = zrodlo + ".z";
+            // The source path as a user may give it, with a trailing separator.
+            new Pakowanie().PackZip(zrodlo + Path.DirectorySeparatorChar, paczka);
+
+            var cel = Publikacja.Wypakuj(paczka);
+
+            Assert.Equal("glebiej", File.ReadAllText(Path.Combine(cel, "b", "c", "x.txt")));
+            Assert.Equal("b", File.ReadAllText(Path.Combine(cel, "b", "x.txt")));
+        }
+
+        [Fact]
         public void WpisPozaKatalogiemJestOdrzucany()
         {
             var paczka = Path.Combine(NowyKatalog(), "zla.zip");

@@ -41,8 +41,9 @@ namespace Klasy
 					DodajHasloDoZipa(sciezkaTymczasowa);
 				}
 				var katalogi = Path.GetDirectoryName(sciezkaDocelowa);
-				// Missing target folders are created, and an existing target file is overwritten.
-				if (Directory.Exists(katalogi))
+				// Missing target folders are created, and an existing target file is overwritten. A
+				// bare file name has no folder to create and goes to the current folder.
+				if (string.IsNullOrEmpty(katalogi) || Directory.Exists(katalogi))
 					File.Copy(sciezkaTymczasowa, sciezkaDocelowa, true);
 				else
 				{
@@ -89,7 +90,7 @@ namespace Klasy
 				}
 				var katalogi = Path.GetDirectoryName(sciezkaDocelowa);
 
-				if (Directory.Exists(katalogi))
+				if (string.IsNullOrEmpty(katalogi) || Directory.Exists(katalogi))
 					File.Copy(sciezkaTymczasowa, sciezkaDocelowa, true);
 				else
 				{
@@ -210,7 +211,7 @@ namespace Klasy
 			else if (Directory.Exists(sciezka))
 			{
 				pliki = Directory.GetFiles(sciezka).ToList();
-				pathParts = Path.GetFileName(sciezka);
+				pathParts = folderWZipie;
 			}
 
 			foreach (var file in pliki)
@@ -250,10 +251,10 @@ namespace Klasy
 			var katalogi = Directory.GetDirectories(sciezka);
 			foreach (var katalog in katalogi)
 			{
-				// Entry names carry only the immediate folder name, not the full relative path.
-				// With source a containing b\c\x.txt, the entry is "c\x.txt", and the files of b
-				// get "b\". Top-level files get no prefix because folderWZipie is empty there.
-				Spakuj(zipFile, katalog, pathParts);
+				// Entry names carry the whole relative folder path. With source a containing
+				// b\c\x.txt, the entry is "b\c\x.txt", and the files of b get "b\". Top-level files
+				// get no prefix because folderWZipie is empty there.
+				Spakuj(zipFile, katalog, (string.IsNullOrEmpty(pathParts) ? string.Empty : pathParts + @"\") + Path.GetFileName(katalog));
 			}
 		}
 
