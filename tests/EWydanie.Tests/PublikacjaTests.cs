@@ -105,6 +105,39 @@ namespace EWydanie.Tests
         }
 
         [Fact]
+        public void NieudanyZapisHistoriiJestZglaszanyIZostawiaRelacje()
+        {
+            var produkt = NowyProdukt("h5");
+            produkt.PowiazaneProdukty = new[] { NowyProdukt("h6") }.ToList();
+            Publikacja.zapiszHistorie(produkt);
+
+            var ponownie = NowyProdukt("h5");
+            var bezNazwy = NowyProdukt("h7");
+            bezNazwy.Nazwa = null;
+            ponownie.PowiazaneProdukty = new[] { bezNazwy }.ToList();
+
+            Assert.ThrowsAny<Exception>(() => Publikacja.zapiszHistorie(ponownie));
+            Assert.Equal(new[] { "h6" }, Powiazane("h5"));
+        }
+
+        [Fact]
+        public void UsunieciePublikacjiUsuwaJejRelacje()
+        {
+            var pierwszy = NowyProdukt("u1");
+            pierwszy.PowiazaneProdukty = new[] { NowyProdukt("u2") }.ToList();
+            Publikacja.zapiszHistorie(pierwszy);
+            var drugi = NowyProdukt("u2");
+            drugi.PowiazaneProdukty = new[] { NowyProdukt("u3") }.ToList();
+            Publikacja.zapiszHistorie(drugi);
+
+            Publikacja.UsunPublikacje(NowyProdukt("u2"));
+
+            Assert.Null(Produkt.PobierzProduktZBazy("u2"));
+            Assert.NotNull(Produkt.PobierzProduktZBazy("u3"));
+            Assert.Empty(Powiazane("u1"));
+        }
+
+        [Fact]
         public void ZnacznikPaczkiUsuwanyTylkoGdyJest()
         {
             var zrodlo = NowyKatalog();
@@ -134,6 +167,22 @@ namespace EWydanie.Tests
 
             Assert.Equal("glebiej", File.ReadAllText(Path.Combine(cel, "b", "c", "x.txt")));
             Assert.Equal("b", File.ReadAllText(Path.Combine(cel, "b", "x.txt")));
+        }
+
+        [Fact]
+        public void PodkatalogiSzyfrowaneWKataloguRodzica()
+        {
+            var zrodlo = NowyKatalog();
+            Directory.CreateDirectory(Path.Combine(zrodlo, "p"));
+            File.WriteAllText(Path.Combine(zrodlo, "p", "s.txt"), "strona");
+            var rodzic = Path.DirectorySeparatorChar + "r";
+            var haslo = SzyfrowanieDeszyfrowanie.getPasswordSzyfrowanie();
+
+            Publikacja.PobierzKatalogiISzyfruj(zrodlo, zrodlo + "_enc", rodzic, null);
+            Publikacja.PobierzKatalogiDeszyfrujISzyfruj(zrodlo + "_enc" + rodzic, zrodlo + "_tmp", rodzic, haslo, haslo);
+
+            Assert.True(File.Exists(Path.Combine(zrodlo + "_enc" + rodzic, "p", "s.txt")));
+            Assert.True(File.Exists(Path.Combine(zrodlo + "_tmp" + rodzic, "p", "s.txt")));
         }
 
         [Fact]

@@ -22,139 +22,127 @@ namespace Klasy
         }
 
         /// <summary>
-        /// Saves a product and rebuilds its relations to linked products in two transactions. All
-        /// exceptions are swallowed, so callers get no signal of failure.
+        /// Saves a product and rebuilds its relations to linked products in one transaction, so a
+        /// failure leaves the stored product and its relations as they were and reaches the
+        /// caller. A product that fails validation is not saved; the messages are shown.
         /// </summary>
         public static void zapiszHistorie(Produkt produkt)
         {
-            try
+            // Validation messages are shown in the error dialog; any failure skips saving
+            // entirely.
+            var bledyWalidacji = NHibernateSessionManager.Validate(produkt).Select(x => x.Message).ToList();
+            if (bledyWalidacji.Any())
             {
-                // Validation messages are collected but not shown; any failure skips saving
-                // entirely.
-                if (NHibernateSessionManager.Validate(produkt).Select(x => x.Message).ToList().Any())
+                MyError.Pokaz(string.Join(Environment.NewLine, bledyWalidacji));
+            }
+            else
+            {
+                using (var sesja = NHibernateSessionManager.Instance.GetSession())
                 {
-                    MyError.Pokaz("");                                              
-                }
-                else
-                {
-                    using (var sesja = NHibernateSessionManager.Instance.GetSession())
+                    if (produkt != null)
                     {
-                        if (produkt != null)
+                        var produktZBazy = Produkt.PobierzProduktZBazy(produkt.Id, sesja);
+
+                        using (var transaction = sesja.BeginTransaction())
                         {
-                            var produktZBazy = Produkt.PobierzProduktZBazy(produkt.Id, sesja);
-
-                            using (var transaction = sesja.BeginTransaction())
+                            if (produktZBazy != null)
                             {
-                                if (produktZBazy != null)
+                                // Copies every stored field from the incoming object onto the
+                                // loaded entity so the session updates the persistent instance
+                                // instead of attaching a second one with the same Id.
+                                produktZBazy.StatusPobrania = produkt.StatusPobrania;
+                                produktZBazy.Indeks = produkt.Indeks;
+                                produktZBazy.IdProdukt = produkt.IdProdukt;
+                                produktZBazy.IdProduktRodzic = produkt.IdProduktRodzic;
+                                produktZBazy.Grupa = produkt.Grupa;
+                                produktZBazy.IloscStron = produkt.IloscStron;
+                                produktZBazy.IloscWRoku = produkt.IloscWRoku;
+                                produktZBazy.DataModyfikacji = DateTime.Now;
+                                produktZBazy.DataWydania = produkt.DataWydania;
+                                produktZBazy.Miniatura = produkt.Miniatura;
+                                produktZBazy.MiniaturaNieaktywna = produkt.MiniaturaNieaktywna;
+                                produktZBazy.Nazwa = produkt.Nazwa;
+                                produktZBazy.NazwaSkrocona = produkt.NazwaSkrocona;
+                                produktZBazy.NumerCalkowity = produkt.NumerCalkowity;
+                                produktZBazy.NumerWRoku = produkt.NumerWRoku;
+                                produktZBazy.Rok = produkt.Rok;
+                                produktZBazy.PrzedrostekDopelniacza = produkt.PrzedrostekDopelniacza;
+                                produktZBazy.PublikacjaDarmowa = produkt.PublikacjaDarmowa;
+                                produktZBazy.PobieranaZDodatkami = produkt.PobieranaZDodatkami;
+                                produktZBazy.IdTyp = produkt.IdTyp;
+                                produktZBazy.NazwaGrupy = produkt.NazwaGrupy;
+                                produktZBazy.IdRodzic = produkt.IdRodzic;
+
+                                sesja.SaveOrUpdate(produktZBazy);
+
+                                var relacjeProduktu = ProduktRelacja.PobierzProduktRelacjaZBazy(produkt.Id, sesja);
+                                // The loaded list is not used afterwards; the call only pulls
+                                // those products into this session.
+                                Produkt.PobierzListeProduktow(ProduktRelacja.PobierzIdRelacjaZBazy(produkt.Id, sesja), sesja);
+
+                                // Old relations are deleted only when the incoming product has
+                                // linked products, so saving with an empty or null list keeps
+                                // the existing relations.
+                                if (produkt.PowiazaneProdukty != null && produkt.PowiazaneProdukty.Any())
                                 {
-                                    // Copies every stored field from the incoming object onto the
-                                    // loaded entity so the session updates the persistent instance
-                                    // instead of attaching a second one with the same Id.
-                                    produktZBazy.StatusPobrania = produkt.StatusPobrania;
-                                    produktZBazy.Indeks = produkt.Indeks;
-                                    produktZBazy.IdProdukt = produkt.IdProdukt;
-                                    produktZBazy.IdProduktRodzic = produkt.IdProduktRodzic;
-                                    produktZBazy.Grupa = produkt.Grupa;
-                                    produktZBazy.IloscStron = produkt.IloscStron;
-                                    produktZBazy.IloscWRoku = produkt.IloscWRoku;
-                                    produktZBazy.DataModyfikacji = DateTime.Now;
-                                    produktZBazy.DataWydania = produkt.DataWydania;
-                                    produktZBazy.Miniatura = produkt.Miniatura;
-                                    produktZBazy.MiniaturaNieaktywna = produkt.MiniaturaNieaktywna;
-                                    produktZBazy.Nazwa = produkt.Nazwa;
-                                    produktZBazy.NazwaSkrocona = produkt.NazwaSkrocona;
-                                    produktZBazy.NumerCalkowity = produkt.NumerCalkowity;
-                                    produktZBazy.NumerWRoku = produkt.NumerWRoku;
-                                    produktZBazy.Rok = produkt.Rok;
-                                    produktZBazy.PrzedrostekDopelniacza = produkt.PrzedrostekDopelniacza;
-                                    produktZBazy.PublikacjaDarmowa = produkt.PublikacjaDarmowa;
-                                    produktZBazy.PobieranaZDodatkami = produkt.PobieranaZDodatkami;
-                                    produktZBazy.IdTyp = produkt.IdTyp;
-                                    produktZBazy.NazwaGrupy = produkt.NazwaGrupy;
-                                    produktZBazy.IdRodzic = produkt.IdRodzic;
-
-                                    sesja.SaveOrUpdate(produktZBazy);
-
-                                    var relacjeProduktu = ProduktRelacja.PobierzProduktRelacjaZBazy(produkt.Id, sesja);
-                                    // The loaded list is not used afterwards; the call only pulls
-                                    // those products into this session.
-                                    Produkt.PobierzListeProduktow(ProduktRelacja.PobierzIdRelacjaZBazy(produkt.Id, sesja), sesja);
-
-                                    // Old relations are deleted only when the incoming product has
-                                    // linked products, so saving with an empty or null list keeps
-                                    // the existing relations.
-                                    if (produkt.PowiazaneProdukty != null && produkt.PowiazaneProdukty.Any())
+                                    foreach (var produktRelacja in relacjeProduktu)
                                     {
-                                        foreach (var produktRelacja in relacjeProduktu)
-                                        {
-                                            // Taken out of both products' sets first, or their
-                                            // cascade would save the deleted relation again. The
-                                            // sets clear the relation's product on removal; its
-                                            // key and hash need them, so they are put back.
-                                            var produkt2 = produktRelacja.Produkt2;
-                                            produkt2.ProduktRelacjaProdukt2.Remove(produktRelacja);
-                                            produktRelacja.Produkt2 = produkt2;
-                                            produktZBazy.ProduktRelacjaProdukt1.Remove(produktRelacja);
-                                            produktRelacja.Produkt1 = produktZBazy;
-                                            sesja.Delete(produktRelacja);
-                                        }
+                                        // Taken out of both products' sets first, or their
+                                        // cascade would save the deleted relation again. The
+                                        // sets clear the relation's product on removal; its
+                                        // key and hash need them, so they are put back.
+                                        var produkt2 = produktRelacja.Produkt2;
+                                        produkt2.ProduktRelacjaProdukt2.Remove(produktRelacja);
+                                        produktRelacja.Produkt2 = produkt2;
+                                        produktZBazy.ProduktRelacjaProdukt1.Remove(produktRelacja);
+                                        produktRelacja.Produkt1 = produktZBazy;
+                                        sesja.Delete(produktRelacja);
                                     }
                                 }
-                                else
-                                {
-                                    sesja.SaveOrUpdate(produkt);
-                                }
-
-                                transaction.Commit();
                             }
-                        }
-                    }
-
-                    // Runs in a second session only after the first one is disposed, so a failure
-                    // here leaves the main product already committed; the two steps are not
-                    // atomic.
-                    using (var sesja = NHibernateSessionManager.Instance.GetSession())
-                    using (var transaction = sesja.BeginTransaction())
-                    {
-
-                        // Throws if produkt is null, since the null check above guards only the
-                        // first session; the bare catch then swallows it.
-                        if (produkt.PowiazaneProdukty != null && produkt.PowiazaneProdukty.Any())
-                        {
-                            foreach (var produkt1 in produkt.PowiazaneProdukty)
+                            else
                             {
-                                var produktZBazy = Produkt.PobierzProduktZBazy(produkt1.Id, sesja);
-
-                                if (produktZBazy != null)
-                                {
-                                    // Copies the stored download status back onto the caller's
-                                    // linked product, so existing rows keep their status and only
-                                    // new ones are saved as passed in.
-                                    produkt1.StatusPobrania = produktZBazy.StatusPobrania;
-                                    sesja.SaveOrUpdate(produktZBazy);
-                                }
-                                else
-                                {
-                                    sesja.SaveOrUpdate(produkt1);
-                                }
-
-                                // A new relation row is added for every linked product on each
-                                // call; the old rows for this product are deleted in the first
-                                // session, and only when linked products are present.
-                                var relacja = new ProduktRelacja();
-                                relacja.Produkt1 = produkt;
-                                relacja.Produkt2 = produkt1;
-                                sesja.SaveOrUpdate(relacja);
+                                sesja.SaveOrUpdate(produkt);
                             }
+
+                            // The deletes are sent now, inside the transaction, so a relation
+                            // between the same two products can be saved again below; the
+                            // deletes and the new rows are committed, or rolled back, together.
+                            sesja.Flush();
+
+                            if (produkt.PowiazaneProdukty != null && produkt.PowiazaneProdukty.Any())
+                            {
+                                foreach (var produkt1 in produkt.PowiazaneProdukty)
+                                {
+                                    var powiazanyZBazy = Produkt.PobierzProduktZBazy(produkt1.Id, sesja);
+
+                                    if (powiazanyZBazy != null)
+                                    {
+                                        // Copies the stored download status back onto the caller's
+                                        // linked product, so existing rows keep their status and only
+                                        // new ones are saved as passed in.
+                                        produkt1.StatusPobrania = powiazanyZBazy.StatusPobrania;
+                                        sesja.SaveOrUpdate(powiazanyZBazy);
+                                    }
+                                    else
+                                    {
+                                        sesja.SaveOrUpdate(produkt1);
+                                    }
+
+                                    // A new relation row is added for every linked product on each
+                                    // call; the old rows for this product are deleted above, and
+                                    // only when linked products are present.
+                                    var relacja = new ProduktRelacja();
+                                    relacja.Produkt1 = produkt;
+                                    relacja.Produkt2 = produkt1;
+                                    sesja.SaveOrUpdate(relacja);
+                                }
+                            }
+
+                            transaction.Commit();
                         }
-
-                        transaction.Commit();
                     }
-
                 }
-            }
-            catch
-            {
             }
         }
 
@@ -225,8 +213,24 @@ namespace Klasy
                             {
                                 foreach (var produktRelacja in relacjeProduktu)
                                 {
+                                    // Taken out of the linked product's set first, or its cascade
+                                    // would save the deleted relation again. The set clears the
+                                    // relation's product on removal; its key needs it, so it is
+                                    // put back.
+                                    var produkt2 = produktRelacja.Produkt2;
+                                    produkt2.ProduktRelacjaProdukt2.Remove(produktRelacja);
+                                    produktRelacja.Produkt2 = produkt2;
                                     sesja.Delete(produktRelacja);
                                 }
+                            }
+
+                            // Relations naming this product as Produkt2 are deleted with it by
+                            // cascade; for the same reason they leave their Produkt1's set first.
+                            foreach (var produktRelacja in produktDoUsuniecia.ProduktRelacjaProdukt2.ToList())
+                            {
+                                var produkt1 = produktRelacja.Produkt1;
+                                produkt1.ProduktRelacjaProdukt1.Remove(produktRelacja);
+                                produktRelacja.Produkt1 = produkt1;
                             }
 
                             sesja.Delete(produktDoUsuniecia);
@@ -285,14 +289,14 @@ namespace Klasy
 
             }
 
-            // Subfolder names are joined to rootCel with a separator, and the parent-folder
-            // argument is empty for all levels below the first.
+            // Subfolders go inside the target folder (rootCel and the parent-folder name) with a
+            // separator, and the parent-folder argument is empty for all levels below the first.
             var podKatZrodlowe = katZrodloInfo.GetDirectories();
             for (int i = 0; i < podKatZrodlowe.Length; i++)
             {
                 // The resolved key is passed down, so subfolders use the same key as the top level
                 // even when the default was chosen.
-                PobierzKatalogiISzyfruj(podKatZrodlowe[i].FullName, rootCel + Path.DirectorySeparatorChar + podKatZrodlowe[i].Name, string.Empty, kluczSzyfrowania);
+                PobierzKatalogiISzyfruj(podKatZrodlowe[i].FullName, rootCel + NazwaKataloguRodzica + Path.DirectorySeparatorChar + podKatZrodlowe[i].Name, string.Empty, kluczSzyfrowania);
             }
         }
 
@@ -350,7 +354,7 @@ namespace Klasy
             for (int i = 0; i < podKatZrodlowe.Length; i++)
             {
                 PobierzKatalogiDeszyfrujISzyfruj(podKatZrodlowe[i].FullName,
-                                                 rootCel + Path.DirectorySeparatorChar + podKatZrodlowe[i].Name, 
+                                                 rootCel + NazwaKataloguRodzica + Path.DirectorySeparatorChar + podKatZrodlowe[i].Name, 
                                                  string.Empty, 
                                                  kluczDeszyfrowania, 
                                                  kluczSzyfrowania);
