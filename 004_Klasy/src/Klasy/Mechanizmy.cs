@@ -171,6 +171,7 @@ namespace Klasy
                     grafika.DrawImage(zrodlo, new Rectangle(0, 0, wynik.Width, wynik.Height), 0, 0, zrodlo.Width, zrodlo.Height, GraphicsUnit.Pixel, atrybuty);
                 }
                 grafika.Dispose();
+                zrodlo.Dispose();
             }
             catch
             {
@@ -187,13 +188,16 @@ namespace Klasy
             try
             {
                 wynik = new Bitmap(zdjecie.Width, zdjecie.Height);
-                Graphics grafika = Graphics.FromImage(wynik);
-                ColorMatrix macierz = new ColorMatrix();
-                macierz.Matrix33 = wartoscPrzezroczystosci;
-                ImageAttributes atrybuty = new ImageAttributes();
-                atrybuty.SetColorMatrix(macierz, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-                grafika.DrawImage(zdjecie, new Rectangle(0, 0, wynik.Width, wynik.Height), 0, 0, zdjecie.Width, zdjecie.Height, GraphicsUnit.Pixel, atrybuty);
-                grafika.Dispose();
+                using (Graphics grafika = Graphics.FromImage(wynik))
+                {
+                    ColorMatrix macierz = new ColorMatrix();
+                    macierz.Matrix33 = wartoscPrzezroczystosci;
+                    using (ImageAttributes atrybuty = new ImageAttributes())
+                    {
+                        atrybuty.SetColorMatrix(macierz, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
+                        grafika.DrawImage(zdjecie, new Rectangle(0, 0, wynik.Width, wynik.Height), 0, 0, zdjecie.Width, zdjecie.Height, GraphicsUnit.Pixel, atrybuty);
+                    }
+                }
             }
             catch
             {
