@@ -57,12 +57,17 @@ namespace EWydanieBaza
                     // check inside GetFirstTimeSessionFactory then finds it.
                     _sessionFactory = DobbySessionFactory();
                     // "if not exists" makes the statement a no-op when the table is already there.
-                    var query = GetSession().CreateSQLQuery(
+                    using (var sesja = GetSession())
+                    {
+                        var query = sesja.CreateSQLQuery(
                     @"create table if not exists tblInstytucja
                         (
                          Id char(36) not null primary key,Nazwa nvarchar(255) null,Pwia nvarchar(3) null,KodSubregionu nchar(5) null,Lat float null,Lng float null,DataDodania datetime not null,DataModyfikacji datetime not null
                         )");
-                    query.ExecuteUpdate();
+                        query.ExecuteUpdate();
+                    }
+                    // The mapping-free factory is closed before the mapped one replaces it.
+                    _sessionFactory.Close();
                 }
                 // Runs on every start. By this point the file exists, so the schema step inside
                 // takes the SchemaUpdate branch.
@@ -98,7 +103,7 @@ namespace EWydanieBaza
         /// </summary>
         public void Initialize()
         {
-            var session = Instance.GetSession();
+            Instance.GetSession().Dispose();
         }
 
         /// <summary>

@@ -35,9 +35,9 @@ namespace EWydanie.Tests
     [Collection("Baza")]
     public class BazaTests
     {
-        private static Produkt Zapisz(string id, int idProdukt, int idProduktRodzic, int numerWRoku, DateTime dataWydania)
+        private static Produkt Zapisz(string id, int idProdukt, int idProduktRodzic, int numerWRoku, DateTime dataWydania, int grupa = 0)
         {
-            var produkt = new Produkt { Id = id, IdProdukt = idProdukt, IdProduktRodzic = idProduktRodzic, Rok = 2020, IdTyp = 1, NumerWRoku = numerWRoku, DataWydania = dataWydania, Nazwa = "N" + id, NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "", MiniaturaNieaktywna = "" };
+            var produkt = new Produkt { Id = id, IdProdukt = idProdukt, IdProduktRodzic = idProduktRodzic, Rok = 2020, IdTyp = 1, NumerWRoku = numerWRoku, DataWydania = dataWydania, Grupa = grupa, Nazwa = "N" + id, NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "", MiniaturaNieaktywna = "" };
             using (var sesja = NHibernateSessionManager.Instance.GetSession())
             using (var transakcja = sesja.BeginTransaction())
             {
@@ -110,6 +110,15 @@ namespace EWydanie.Tests
             Ustawienia.ListaProduktowNieWyswietlaj.Add(36);
 
             Assert.Single(Produkt.PobierzListeProduktowDlaRodzicaIRoku(17, 2020, 1));
+        }
+
+        [Fact]
+        public void ListaProduktowGrupyBezInnychGrup()
+        {
+            Zapisz("g1", 61, 105, 1, new DateTime(2020, 1, 1), 7);
+            Zapisz("g2", 62, 105, 2, new DateTime(2020, 1, 1), 8);
+
+            Assert.Equal(new[] { "g1" }, Produkt.PobierzListeProduktowZBazy(7).Select(p => p.Id));
         }
 
         [Fact]

@@ -787,8 +787,8 @@ namespace EWydanieBaza.Entities
         /// Builds an identifier only when idProdukt, grupa and numerCalkowity are all above zero.
         /// Otherwise it returns an empty string, so the caller gets "" rather than null. The text
         /// joins the three numbers and the current _Year with underscores, for example 12, 3, 45
-        /// and year 2020 give "12_3_45_2020". It reads the field, not a parameter, so Rok must be
-        /// assigned before this runs.
+        /// and year 2020 give "12_3_45_2020", and the Id is the MD5 digest of that text as dashed
+        /// hex. It reads the field, not a parameter, so Rok must be assigned before this runs.
         /// </summary>
         private string WygenerujId(int idProdukt, int grupa, int numerCalkowity)
         {
@@ -801,7 +801,7 @@ namespace EWydanieBaza.Entities
 
                 using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
                 {
-                    md5.ComputeHash(bajty);
+                    bajty = md5.ComputeHash(bajty);
                 }
 
                 id = BitConverter.ToString(bajty);
@@ -887,7 +887,7 @@ namespace EWydanieBaza.Entities
 
             using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
             {
-                lista = session.Query<Produkt>().Select(p => p).ToList<Produkt>();
+                lista = session.Query<Produkt>().Where(p => p.Grupa == IdGrupa).Select(p => p).ToList<Produkt>();
             }
             return lista;
         }
@@ -901,18 +901,11 @@ namespace EWydanieBaza.Entities
         {
             int ilosc = 0;
 
-            try
+            using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
             {
-                using (global::NHibernate.ISession session = NHibernateSessionManager.Instance.GetSession())
-                {
-                    ilosc = session.QueryOver<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic)
-                                                                             .And(pr => pr.Rok == rok)
-                                                                             .And(pr => pr.StatusPobrania == 1).RowCount();
-                }
-            }
-            catch
-            {
-                ilosc = 0;
+                ilosc = session.QueryOver<global::EWydanieBaza.Entities.Produkt>().Where(pr => pr.IdProduktRodzic == idProduktRodzic)
+                                                                         .And(pr => pr.Rok == rok)
+                                                                         .And(pr => pr.StatusPobrania == 1).RowCount();
             }
 
             return ilosc;

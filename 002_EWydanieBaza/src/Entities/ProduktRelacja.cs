@@ -35,11 +35,12 @@ namespace EWydanieBaza.Entities
             get { return produkt1; }
             set
             {
-                // The field is written only when the new value differs by the `!=` comparison for
-                // Produkt. Assignment raises no PropertyChanged.
+                // The field is written, and PropertyChanged raised, only when the new value
+                // differs by the `!=` comparison for Produkt.
                 if (produkt1 != value)
                 {
                     produkt1 = value;
+                    OnPropertyChanged(((MemberExpression)((Expression<Func<ProduktRelacja, Produkt>>)(x => x.Produkt1)).Body).Member.Name);
                 }
             }
         }
@@ -55,6 +56,7 @@ namespace EWydanieBaza.Entities
                 if (produkt2 != value)
                 {
                     produkt2 = value;
+                    OnPropertyChanged(((MemberExpression)((Expression<Func<ProduktRelacja, Produkt>>)(x => x.Produkt2)).Body).Member.Name);
                 }
             }
         }

@@ -10,8 +10,8 @@ using EWydanieBaza.Interfaces;
 namespace EWydanieBaza.Listeners
 {
     /// <summary>
-    /// Entities implementing ISoftDeletable with IsDeleted set are deleted at save time instead of
-    /// being inserted or updated.
+    /// Entities implementing ISoftDeletable with IsDeleted set are inserted or updated like any
+    /// other, so the record stays stored with its flag; nothing is deleted at save time.
     /// </summary>
     public class SoftDeleteListener : IPreInsertEventListener, IPreUpdateEventListener
     {
@@ -22,7 +22,7 @@ namespace EWydanieBaza.Listeners
         {
             ProcessEntity(@event.Entity, @event.Session);
 
-            // False keeps the insert going; the delete is scheduled alongside it.
+            // False keeps the insert going.
             return false;
         }
 
@@ -67,8 +67,8 @@ namespace EWydanieBaza.Listeners
                 return;
 
 
-            // Deletion is requested through the same session from inside the pre-event.
-            session.Delete(entity);
+            // Deleted records stay stored, and the session is not used from inside the pre-event:
+            // the flag is written with the row.
 
         }
 
