@@ -36,11 +36,12 @@ namespace EWydanie
             // would throw, so stop here.
             if (okno.IsDisposed)
                 return;
-            // The window stays minimized while it is attached to the MDI parent, sized, shown and
-            // moved to page 1. It is maximized only as the last step.
+            // The window stays minimized while it is attached to the main window, sized, shown and
+            // moved to page 1. It is maximized only as the last step. The new window's constructor
+            // has already closed this one, which then has no MDI parent.
             okno.WindowState = FormWindowState.Minimized;
-            okno.MdiParent = MdiParent;
-            okno.Width = MdiParent.Width;
+            okno.MdiParent = oknoGlowne;
+            okno.Width = oknoGlowne.Width;
             // This window closes before the new one is shown, so both are never visible together.
             Close();
             okno.Show();

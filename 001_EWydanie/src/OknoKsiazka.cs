@@ -90,9 +90,9 @@ namespace EWydanie
         OknoGlowne oknoGlowne;
         public OknoKsiazka(Produkt _produkt, OknoGlowne _oknoGlowne)
         {
-            // Every other MDI child is closed and disposed first, so only one issue window is ever
-            // open.
-            var a = this.MdiChildren;
+            // Every other MDI child of the main window is closed and disposed first, so only one
+            // issue window is ever open.
+            var a = _oknoGlowne.MdiChildren;
 
             for (int i = 0; i < a.Length; i++)
             {

@@ -45,7 +45,7 @@ namespace EWydanie
             string nazwaProduktuRodzica = "";
             try
             {
-                Produkt pr = Mechanizmy.listaProduktow.Where(prod => prod.IdProdukt == idprodukt).First();
+                Produkt pr = Mechanizmy.listaProduktow.Where(prod => prod.IdProdukt == idprodukt && prod.IdTyp == idTyp).First();
                 if (pr.Grupa == 2 && pr.IdProdukt != 1)
                 {
                     nazwaProduktuRodzica = Mechanizmy.slownikNazwWLiczbieMnogiej[pr.IdProdukt.ToString() + "_" + pr.IdTyp.ToString()];
@@ -340,9 +340,9 @@ namespace EWydanie
             // images; the refresh is skipped when the main window reports the year as up to date.
             AktualizujOkladki();
             OknoGlowne oknoGlowne = (OknoGlowne)MdiParent;
-            Form[] okna = MdiChildren;
-            // Only one MDI child stays open: every other child window is closed and disposed, so
-            // this shelf replaces whatever was showing.
+            Form[] okna = oknoGlowne.MdiChildren;
+            // Only one MDI child stays open: every other child window of the main window is closed
+            // and disposed, so this shelf replaces whatever was showing.
             for (int i = 0; i < okna.Length; i++)
             {
                 Form okno = okna[i];

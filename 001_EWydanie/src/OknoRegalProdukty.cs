@@ -46,9 +46,8 @@ namespace EWydanie
             polka.Name = "polka" + idPolki.ToString();
             polka.TabIndex = idPolki;
             polka.PoprzedniForm = this;
-            // The shelf takes its year from the switcher control, not from rok; the designer sets
-            // the switcher to 2013 and hides it.
-            polka.Rok = this.przelacznikRocznik1.Rok;
+            // The shelf takes the window's year, not the hidden switcher's.
+            polka.Rok = this.rok;
             polka.Dock = DockStyle.Bottom;
             this.panel.Controls.Add(polka);
             this.panel.Refresh();
@@ -109,9 +108,9 @@ namespace EWydanie
         {
             MiniaturaProduktu miniaturaProduktu = sender as MiniaturaProduktu;
             Point point = Control.MousePosition;
-            // MousePosition is already in screen coordinates, yet it is passed through
-            // PointToScreen again before being handed to ukryjChmurke.
-            this.chmurka.ukryjChmurke(miniaturaProduktu, this.PointToScreen(point));
+            // MousePosition is in screen coordinates; ukryjChmurke takes the point in this
+            // window's client coordinates, as pokazChmurke does on enter.
+            this.chmurka.ukryjChmurke(miniaturaProduktu, this.PointToClient(point));
             this.Refresh();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -169,9 +168,9 @@ namespace EWydanie
         {
             aktywujAktualizacjeOkladekNaTlo();
             ((OknoGlowne)this.MdiParent).UstawMenu(this.Name);
-            // Every other MDI child is closed and disposed, so after load this is the only open
-            // child window.
-            foreach (Form item in this.MdiChildren)
+            // Every other MDI child of the main window is closed and disposed, so after load this
+            // is the only open child window.
+            foreach (Form item in this.MdiParent.MdiChildren)
             {
                 if (item == this)
                     continue;

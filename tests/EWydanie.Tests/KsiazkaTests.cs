@@ -207,6 +207,20 @@ namespace EWydanie.Tests
                 if (Directory.Exists(_biblioteka))
                     Directory.Delete(_biblioteka, true);
             }
+
+            /// <summary>J4 over a page opened from a link: the book under the page is the main window's other issue window.</summary>
+            public string KsiazkaNadStrona()
+            {
+                OtworzStrone();
+                OtworzKsiazke();
+                return string.Join(" ", _glowne.MdiChildren.Where(o => !o.IsDisposed).Select(o => o.GetType().Name));
+            }
+        }
+
+        [Fact]
+        public void WydanieOtwartePrzyStronieZamykaPoprzedniaKsiazke()
+        {
+            Assert.Equal("OknoKsiazka", _program.KsiazkaNadStrona());
         }
     }
 }

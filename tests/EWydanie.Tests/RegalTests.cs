@@ -34,13 +34,13 @@ namespace EWydanie.Tests
         [Fact]
         public void RegalTytulowPokazujeOkladkeKazdegoTytuluPoOdswiezeniuRoku()
         {
-            Assert.Equal("True 18 True 1", _program.RegalProduktow());
+            Assert.Equal("True 18 True 1 True True", _program.RegalProduktow());
         }
 
         [Fact]
         public void RegalWydanPokazujeNumeryRokuIOtwieraPobrany()
         {
-            Assert.Equal("True True 2020 NUMER 1/2020 False NUMER 2/2020 True | OknoKsiazka w2", _program.RegalWydan());
+            Assert.Equal("True True 2020 NUMER 1/2020 False NUMER 2/2020 True True | OknoKsiazka w2", _program.RegalWydan());
         }
 
         [Fact]
@@ -93,10 +93,13 @@ namespace EWydanie.Tests
             {
                 _glowne = new OknoGlowne(null);
                 Biblioteka();
+                // The shelf of an issue's year is still open when the shelf of titles loads.
+                var poprzedni = new OknoRegal(11, 2020, 2) { MdiParent = _glowne };
                 var regal = new OknoRegalProdukty { MdiParent = _glowne };
                 Zaladuj(regal);
                 var miniatury = Kontrolki<MiniaturaProduktu>(regal);
-                return string.Join(" ", _glowne.ListaAktualizacjiOkladekMax.Contains(DateTime.Now.Year), miniatury.Count, miniatury.All(m => m.Miniatura != null), Kontrolki<PolkaSpod>(regal).Count);
+                return string.Join(" ", _glowne.ListaAktualizacjiOkladekMax.Contains(DateTime.Now.Year), miniatury.Count, miniatury.All(m => m.Miniatura != null), Kontrolki<PolkaSpod>(regal).Count,
+                    Kontrolki<Polka>(regal).All(p => p.Rok == DateTime.Now.Year), poprzedni.IsDisposed);
             }
 
             public string RegalWydan()
@@ -109,11 +112,13 @@ namespace EWydanie.Tests
                 Publikacja.zapiszHistorie(pobrany);
                 KsiazkaTests.Program.ZapiszWBibliotece(pobrany);
 
+                // The shelf of titles is still open when the shelf of the year loads.
+                var poprzedni = new OknoRegalProdukty { MdiParent = _glowne };
                 var regal = new OknoRegal(11, 2020, 2) { MdiParent = _glowne };
                 Zaladuj(regal);
                 var ksiazki = Kontrolki<Ksiazka>(regal).OrderBy(k => k.Produkt.NumerWRoku).ToList();
                 string wynik = string.Join(" ", _glowne.CzyJestAktualizacjaOkladki(new IdProduktRodzicRok(11, 2020)), regal.Text.EndsWith(" 2020"), Kontrolki<global::EWydanie.Kontrolki.PrzelacznikRocznik>(regal).Single().Rok,
-                    string.Join(" ", ksiazki.Select(k => k.Controls.Find("labelNumer", true).Single().Text + " " + k.Aktywna)));
+                    string.Join(" ", ksiazki.Select(k => k.Controls.Find("labelNumer", true).Single().Text + " " + k.Aktywna)), poprzedni.IsDisposed);
 
                 // A click on the number label, as a user clicks the tile.
                 var numer = ksiazki[1].Controls.Find("labelNumer", true).Single();
