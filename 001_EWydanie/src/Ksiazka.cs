@@ -106,11 +106,9 @@ namespace EWydanie
                     if (System.IO.File.Exists(okl))
                     {
                         okladkaZPliku = true;
-                        // The stream is closed right after loading, so the returned image must not
-                        // rely on the stream staying open for later decoding.
-                        FileStream fs = System.IO.File.OpenRead(okl);
-                        Zdjecie = Image.FromStream(fs);
-                        fs.Close();
+                        // The image is read from a copy of the file in memory, which stays with it,
+                        // so the file is closed at once, also when it is not a valid image.
+                        Zdjecie = Image.FromStream(new MemoryStream(System.IO.File.ReadAllBytes(okl)));
                     }
                     else if (value)
                     {
@@ -228,7 +226,10 @@ namespace EWydanie
                     // parent) id.
                     panelOpis.BackColor = System.Drawing.ColorTranslator.FromHtml(Klasy.Mechanizmy.pobierzKolorProduktu(idProdukt));
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MyInfoDialog.MyError.Pokaz("Problem techniczny.", ex.Message, MyInfoDialog.Teksty.NapisyOk.ZamknijOkno);
+                }
             }
             get { return aktywna; }
         }

@@ -182,7 +182,7 @@ namespace EWydanie.EWydanieWs
                 //Wywołaj w wątku kontrolki nadrzędnej
                 c.Parent.Invoke(new Action<Control>(OdswiezKontrolke), new object[] { c });
             }
-            else if (c.IsAccessible && c.IsDisposed == false)
+            else if (c.IsDisposed == false)
             {
                 c.Refresh();
             }
@@ -243,7 +243,11 @@ namespace EWydanie.EWydanieWs
             {
                 if (ws != null)
                 {
-                    ((IDisposable)ws).Dispose();
+                    // A faulted channel cannot be closed, so it is aborted instead.
+                    if (ws.State == CommunicationState.Faulted)
+                        ws.Abort();
+                    else
+                        ((IDisposable)ws).Dispose();
                 }
             }
             return produktZws;
@@ -380,12 +384,9 @@ namespace EWydanie.EWydanieWs
             {
                 try
                 {
-                    // The image is read through a stream rather than Image.FromFile.
-                    using (Stream resource = File.OpenRead(path))
-                    {
-                        image = Image.FromStream(resource);
-                        resource.Close();
-                    }
+                    // The image is read from a copy of the file in memory, which stays with it, so
+                    // the file is not kept open or locked.
+                    image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 catch { }
             }
