@@ -149,7 +149,7 @@ namespace EWydanie
             if (this.Etykieta != String.Empty)
                 this.labelEtykieta.Text = this.Etykieta;
             else
-                this.labelEtykieta.Text = "(800-" + this.numerStrony;
+                this.labelEtykieta.Text = this.numerStrony.ToString();
             this.pictureBoxMiniatura.Image = this.Zdjecie;
             // Stretches to the 101x154 box without keeping the aspect ratio.
             this.pictureBoxMiniatura.SizeMode = PictureBoxSizeMode.StretchImage;

@@ -63,15 +63,14 @@ namespace EWydanie
         }
 
         /// <summary>
-        /// Write-only, and the value sets Enabled directly, so passing true enables the tile and
-        /// false disables it, despite the name.
+        /// Write-only: true disables the tile and its picture box, false enables them.
         /// </summary>
         public bool Nieaktywna
         {
             set
             {
-                Enabled = value;
-                pbEWydanie.Enabled = value;
+                Enabled = !value;
+                pbEWydanie.Enabled = !value;
             }
         }
 

@@ -293,6 +293,7 @@ namespace EWydanie
                             }
 
                             pozycja.Name = "potem" + liczbaPrzycisków.ToString();
+                            liczbaPrzycisków++;
                             pozycja.Dock = DockStyle.Top;
                             pozycja.Cursor = Cursors.Hand;
                             pozycja.OnClick += new EventHandler(zaznaczPrzycisk);

@@ -52,11 +52,11 @@ namespace EWydanie
             foreach (var kvp in slownikNazw)
             {
                 this.wstawiacz_nazw(kvp);
-                // The first name never gets a separator; every later name adds one at x 790, so
-                // all separators share that same spot.
+                // The first name never gets a separator; every later name adds one 25 px before its
+                // own title, e.g. a title at x 815 gets its separator at x 790.
                 if (licznik > 0 && licznik < slownikNazw.Count)
                 {
-                    this.wstaw_separator(800 - 10);
+                    this.wstaw_separator(kvp.Value - 25);
                 }
 
                 licznik++;
