@@ -34,9 +34,9 @@ namespace EWydanie.Delegaty
             // table. For example, field 0x04000010 becomes 0x0A000010, so each field's row number
             // selects its target method.
             MethodInfo method = (MethodInfo)ResolveMethod(module, field.MetadataToken + 100663296);
-            // The null target sets a static field and binds a static method. An instance field or
-            // method here would fail.
-            field.SetValue(null, (MulticastDelegate)CreateDelegate(type, method));
+            // The delegate takes the field's own delegate type. The null target sets a static field
+            // and binds a static method. An instance field or method here would fail.
+            field.SetValue(null, (MulticastDelegate)CreateDelegate(field.FieldType, method));
           }
         }
 
