@@ -261,8 +261,8 @@ namespace EWydanie
                 Cursor = Cursors.WaitCursor;
 
                 // Page numbers are 1-based. Values outside 1..IloscStron are reported by the
-                // ArgumentException handler. The wait cursor is restored only on success; both
-                // catch paths leave it as WaitCursor.
+                // ArgumentException handler. Both catch paths restore the cursor before the
+                // message.
                 if (strona > Produkt.IloscStron)
                 {
                     throw new ArgumentException(Tekst.t000_nazwa_aplikacji.wyp_tekst());
@@ -291,10 +291,12 @@ namespace EWydanie
             }
             catch (ArgumentException ex)
             {
+                Cursor = Cursors.Default;
                 MyError.Pokaz(ex.Message, Tekst.t000_nazwa_aplikacji.wyp_tekst());
             }
             catch (Exception ex)
             {
+                Cursor = Cursors.Default;
                 MyInformationDialogErrors.Dialog(Tekst.t000_nazwa_aplikacji.wyp_tekst(), ex.Message, Tekst.t000_nazwa_aplikacji.wyp_tekst());
             }
         }

@@ -27,9 +27,9 @@ namespace EWydanie
              if (!S8dGNdEqM8.HorizontalScroll.Visible)
                  return;
              // The scroll value is advanced twice by the same step, so one call moves the strip by
-             // two thumbnail widths plus spacing.
-             S8dGNdEqM8.HorizontalScroll.Value = S8dGNdEqM8.HorizontalScroll.Value + szerokosc;
-             S8dGNdEqM8.HorizontalScroll.Value = S8dGNdEqM8.HorizontalScroll.Value + szerokosc;
+             // two thumbnail widths plus spacing; near the end it stops at the maximum.
+             S8dGNdEqM8.HorizontalScroll.Value = Math.Min(S8dGNdEqM8.HorizontalScroll.Value + szerokosc, S8dGNdEqM8.HorizontalScroll.Maximum);
+             S8dGNdEqM8.HorizontalScroll.Value = Math.Min(S8dGNdEqM8.HorizontalScroll.Value + szerokosc, S8dGNdEqM8.HorizontalScroll.Maximum);
         }
         #region Zdarzenia
 

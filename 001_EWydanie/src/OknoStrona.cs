@@ -146,8 +146,14 @@ namespace EWydanie
 					aktywacjaAplikacjiInfo.KluczStart
 				});
 				// Encrypted page files are named by page number plus the encrypted extension
-				// inside the graphics folder of the product.
+				// inside the graphics folder of the product. The previous page's image is released
+				// once the new one is shown.
+				Image poprzedni = this.obrazek.Image;
 				this.obrazek.Image = SzyfrowanieDeszyfrowanie.DeszyfrujZdjecie(text + this.Strona.ToString() + Ustawienia.RozszerzenieZaszyfrowane, password);
+				if (poprzedni != null)
+				{
+					poprzedni.Dispose();
+				}
 				// Each new page starts scrolled to the top-left.
 				this.panelZdjecie.AutoScrollPosition = new Point(0, 0);
 				this.przelacznikStron.NumerStronyUstaw(this.Strona, this.Produkt.IloscStron);
@@ -240,8 +246,8 @@ namespace EWydanie
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				// Out-of-range pages raise an error shown to the user, and the wait cursor then
-				// stays set because the reset is skipped.
+				// Out-of-range pages raise an error shown to the user; the catch restores the
+				// cursor first.
 				if (strona <= 0 || strona > this.Produkt.IloscStron)
 				{
 					throw new Exception("Wystąpił nienznany problem przy próbie zmiany strony. Proszę o kontakt w celu rozwiązania problemu.");
@@ -252,6 +258,7 @@ namespace EWydanie
 			}
 			catch (Exception ex)
 			{
+				this.Cursor = Cursors.Default;
 				MyError.Pokaz(ex.Message, "Błąd");
 			}
 		}
@@ -301,10 +308,10 @@ namespace EWydanie
 			{
 				int num3 = this.panelZdjecie.HorizontalScroll.Visible ? SystemInformation.HorizontalScrollBarHeight : 0;
 				// Ratio of the visible panel height to the current picture height, applied to the
-				// slider so the whole page fits vertically; the result must stay within the slider
-				// range or setting Value throws.
+				// slider so the whole page fits vertically; the result is clamped to the slider
+				// range, since setting Value outside it throws.
 				decimal d = (decimal)(this.panelZdjecie.Height - num3) / (decimal)this.obrazek.Height;
-				this.trackBarPowiekszenia.Value = (int)((decimal)this.trackBarPowiekszenia.Value * d);
+				this.trackBarPowiekszenia.Value = Math.Max(this.trackBarPowiekszenia.Minimum, Math.Min((int)((decimal)this.trackBarPowiekszenia.Value * d), this.trackBarPowiekszenia.Maximum));
 				this.UstawWymiary();
 				break;
 			}
@@ -332,20 +339,25 @@ namespace EWydanie
 				break;
 			}
 			case TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_BRAK:
-				new OknoPelnyEkran(this.obrazek.Image).ShowDialog();
+				using (OknoPelnyEkran oknoPelnyEkran = new OknoPelnyEkran(this.obrazek.Image))
+				{
+					oknoPelnyEkran.ShowDialog();
+				}
 				break;
 			}
 		}
 
 		public void DrukujPojedynczaStrone()
 		{
-			PrintDocument printDocument = new PrintDocument();
-			PrintDialog printDialog = new PrintDialog();
-			printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
-			printDialog.Document = printDocument;
-			if (printDialog.ShowDialog() == DialogResult.OK)
+			using (PrintDocument printDocument = new PrintDocument())
+			using (PrintDialog printDialog = new PrintDialog())
 			{
-				printDocument.Print();
+				printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
+				printDialog.Document = printDocument;
+				if (printDialog.ShowDialog() == DialogResult.OK)
+				{
+					printDocument.Print();
+				}
 			}
 		}
 
@@ -356,8 +368,9 @@ namespace EWydanie
 
 		private int MilimetryNaPiksele(double wymiar)
 		{
-			// Converts millimetres to pixels at 96 DPI, e.g. 210 mm gives 794.
-			return (int)System.Math.Round(96.0 * wymiar / 25.4, 0);
+			// Converts millimetres to the printer's page units, hundredths of an inch, e.g. 210 mm
+			// gives 827.
+			return (int)System.Math.Round(100.0 * wymiar / 25.4, 0);
 		}
 
 		private void obrazek_SizeChanged(object c, EventArgs e)
@@ -497,6 +510,10 @@ namespace EWydanie
 		private void Posprzataj()
 		{
 			this.UsunObrysy();
+			if (this.obrazek.Image != null)
+			{
+				this.obrazek.Image.Dispose();
+			}
 			this.obrazek.Dispose();
 		}
 

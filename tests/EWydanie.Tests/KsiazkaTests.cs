@@ -46,13 +46,13 @@ namespace EWydanie.Tests
         [Fact]
         public void KsiazkaPokazujePierwszaStroneMiniaturyILinkIPrzechodziDoStrony()
         {
-            Assert.Equal("OknoKsiazka 1 3 5 True | 2 2 3 True", _program.Ksiazka());
+            Assert.Equal("OknoKsiazka 1 3 5 True | 2 2 3 True | True | OknoKomunikatu Błąd " + Ustawienia.NazwaProgramu, _program.Ksiazka());
         }
 
         [Fact]
         public void LinkOtwieraStroneArtykuluDopasowanaDoSzerokosciAZamknietaWracaDoKsiazki()
         {
-            Assert.Equal("OknoStrona 3 True True True | OknoKsiazka True", _program.StronaZLinku());
+            Assert.Equal("OknoStrona 3 True True True | 2 True True | OknoKsiazka True", _program.StronaZLinku());
         }
 
         [Fact]
@@ -152,13 +152,41 @@ namespace EWydanie.Tests
                 string poOtwarciu = string.Join(" ", ksiazka.Name, prawa.Tag, Pole<FlowLayoutPanel>(ksiazka, "S8dGNdEqM8").Controls.Count, link.Obrys.Link.IdArtykul, Menu("buttonIdzDoStrony"));
 
                 ksiazka.PrzejdzDoStrony(3);
-                return poOtwarciu + " | " + string.Join(" ", ksiazka.Strona, lewa.Tag, prawa.Tag, lewa.Image != null && prawa.Image != null);
+                string poPrzejsciu = string.Join(" ", ksiazka.Strona, lewa.Tag, prawa.Tag, lewa.Image != null && prawa.Image != null);
+
+                // In a narrow window the thumbnail strip scrolls: the next-thumbnails button stops at its end.
+                var pasek = Pole<FlowLayoutPanel>(ksiazka, "S8dGNdEqM8");
+                var rozmiar = _glowne.Size;
+                _glowne.Size = new Size(400, rozmiar.Height);
+                Application.DoEvents();
+                try
+                {
+                    for (int i = 0; i < 4; i++)
+                        Kliknij(Pole<PictureBox>(ksiazka, "McfGV8wtH6"));
+                    poPrzejsciu += " | " + (pasek.HorizontalScroll.Value == pasek.HorizontalScroll.Maximum);
+                }
+                finally
+                {
+                    _glowne.Size = rozmiar;
+                }
+
+                // The go-to-page dialog made without a product finds no page in range.
+                using (var idzDo = new Okna.OknoIdzDoStrony())
+                {
+                    idzDo.Show();
+                    idzDo.Controls.Find("comboStrona", true)[0].Text = "2";
+                    return poOtwarciu + " | " + poPrzejsciu + " | " + OknoGlowneTests.Program.Odpowiadaj(o => DialogResult.OK, ((Button)idzDo.Controls.Find("buttonIdz", true)[0]).PerformClick);
+                }
+            }
+
+            private static void Kliknij(Control kontrolka)
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrolka, new object[] { EventArgs.Empty });
             }
 
             private OknoStrona OtworzStrone()
             {
-                var link = Pole<PictureBox>(OtworzKsiazke(), "GfEGnj0L8f").Controls.OfType<ShapePanel>().Single();
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+                Kliknij(Pole<PictureBox>(OtworzKsiazke(), "GfEGnj0L8f").Controls.OfType<ShapePanel>().Single());
                 return (OknoStrona)_glowne.ActiveMdiChild;
             }
 
@@ -190,7 +218,28 @@ namespace EWydanie.Tests
                 var strona = OtworzStrone();
                 var suwak = Pole<TrackBar>(strona, "trackBarPowiekszenia");
                 strona.UstawWymiaryPublic(TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_SZEROKOSC);
-                string wynik = string.Join(" ", strona.Name, strona.Strona, Pole<PictureBox>(strona, "obrazek").Image != null, suwak.Value == suwak.Maximum, Menu("buttonZamknijStrone"));
+                var obrazek = Pole<PictureBox>(strona, "obrazek");
+                string wynik = string.Join(" ", strona.Name, strona.Strona, obrazek.Image != null, suwak.Value == suwak.Maximum, Menu("buttonZamknijStrone"));
+
+                // Turning the page releases the previous page's image (reading a released image throws).
+                var poprzedni = obrazek.Image;
+                strona.PrzejdzDoStrony(2);
+                bool zwolniony = false;
+                try { poprzedni.Width.ToString(); } catch (ArgumentException) { zwolniony = true; }
+
+                // Fitting the whole page into a short window stops the slider at its minimum.
+                var rozmiar = _glowne.Size;
+                _glowne.Size = new Size(rozmiar.Width, 250);
+                Application.DoEvents();
+                try
+                {
+                    strona.UstawWymiaryPublic(TrybOknaStrona.TRYB_WYSWEITLANIA_DOPASOWANA_WYSOKOSC);
+                    wynik += " | " + string.Join(" ", strona.Strona, zwolniony, suwak.Value == suwak.Minimum);
+                }
+                finally
+                {
+                    _glowne.Size = rozmiar;
+                }
 
                 _glowne.GetType().GetMethod("ZamknijStrone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_glowne, null);
                 return wynik + " | " + string.Join(" ", _glowne.ActiveMdiChild.Name, Menu("buttonWrocNaDrugiRegal"));

@@ -126,10 +126,9 @@ namespace EWydanie.Okna
             if ( int.TryParse( comboStrona.Text.Trim(),
                                out wpisanoStroneZakresowa ) )
             {
-                // The range check reads produkt.IloscStron, so every path that reaches here with
-                // valid digits needs a non-null produkt; the parameterless constructor leaves it
-                // null.
-                if ( wpisanoStroneZakresowa <= 0 || wpisanoStroneZakresowa > produkt.IloscStron )
+                // The range check reads produkt.IloscStron; the parameterless constructor leaves
+                // produkt null, and then, as in File_Load, no page is in range.
+                if ( produkt == null || wpisanoStroneZakresowa <= 0 || wpisanoStroneZakresowa > produkt.IloscStron )
                 {
                     MyError.Pokaz( EWydanieUstawienia.Ustawienia.NazwaProgramu,
                                    "Nie podano prawidłowej strony do odwiedzania" );
