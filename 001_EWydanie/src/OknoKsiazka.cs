@@ -280,10 +280,16 @@ namespace EWydanie
 
         void RestorePicture(PictureBox obrazek)
         {
-            // The page box loses its link panels and its image, so it shows no page.
+            // The page box loses its link panels and its image, so it shows no page; the image is
+            // released.
             UsunKontrolkiWMiniatrze(obrazek);
 
+            Image poprzedni = obrazek.Image;
+
             obrazek.Image = null;
+
+            if (poprzedni != null)
+                poprzedni.Dispose();
         }
 
         void WypelnijMiniatury(int pozycjaPaska, int delta, string info, Panel zawartoscMiniatury)
