@@ -73,6 +73,15 @@ namespace EWydanie.Tests
             private OknoGlowne _glowne;
             private string _biblioteka;
 
+            public Program()
+            {
+                // Mono's System.Drawing releases images only in the first domain that started GDI+: the others
+                // keep a zero token and their Dispose does nothing. This domain takes the token too.
+                var token = typeof(Image).Assembly.GetType("System.Drawing.GDIPlus").GetField("GdiPlusToken", BindingFlags.Static | BindingFlags.NonPublic);
+                if (Convert.ToUInt64(token.GetValue(null)) == 0)
+                    token.SetValue(null, Convert.ChangeType(1, token.FieldType));
+            }
+
             private static Produkt NowyProdukt()
             {
                 var obrys = new Obrys { X = 10, Y = 20, Szerokosc = 30, Wysokosc = 40, Link = new ObrysLink { ZrodloLinku = ObrysZrodloLinku.INTERNA, CelLinku = ObrysCelLinku.ARTYKUL, OtwieranaTresc = ObrysLinkOtwieranaTresc.ARTYKUL, IdArtykul = 5 } };
