@@ -77,7 +77,8 @@ namespace EWydanie.Tests
         [Fact]
         public void OknoOProgramiePokazujeWersjeProgramuIZamykaSie()
         {
-            Assert.Equal("OknoAbout O programie | Wersja 1.1.0.2", _program.OProgramie());
+            // The e-mail link with no mail client here shows an error.
+            Assert.Equal("OknoKomunikatu Błąd " + Bledy.Inne.BladOtwarciaAdresu + "kontakt@wydawca.example | OknoAbout O programie | Wersja 1.1.0.2", _program.OProgramie());
         }
 
         [Fact]
@@ -216,15 +217,22 @@ namespace EWydanie.Tests
                     return Kliknij(glowne, pozycja, o => odpowiedz);
             }
 
-            /// <summary>The about window's version label, read once the window shows (after its Load).</summary>
+            /// <summary>The about window's version label, read once the window shows (after its Load); then its e-mail link is clicked.</summary>
             public string OProgramie()
             {
                 string wersja = null;
+                int link = 0;
                 using (var glowne = BezStartu())
                     return Kliknij(glowne, "programSubMenuInformacjeOProgramie", o =>
                     {
+                        if (!(o is OknoAbout))
+                            return DialogResult.OK;
                         wersja = o.Controls.Find("etykietaWersja", true)[0].Text;
-                        return o.Visible ? DialogResult.Cancel : DialogResult.None;
+                        var kontakt = (LinkLabel)o.Controls.Find("linkKontakt", true)[0];
+                        if (o.Visible && link++ == 0)
+                            o.BeginInvoke(new Action(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(kontakt, new object[] { new LinkLabelLinkClickedEventArgs(kontakt.Links[0]) })));
+                        return link > 1 && !Application.OpenForms.OfType<Form>().Any(f => f.Modal && f != o) ? DialogResult.Cancel : DialogResult.None;
                     }) + " | " + wersja;
             }
 

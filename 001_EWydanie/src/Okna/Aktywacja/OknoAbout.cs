@@ -72,10 +72,13 @@ namespace EWydanie.Okna.Aktywacja
             }
             catch (Exception)
             {
-                // Only web-address failures are reported in a dialog; a failure to open a mailto:
-                // address is rethrown to the caller.
+                // A failure to open a mailto: address (e.g. no mail client) is reported with the
+                // address, a web-address failure with its own message.
                 if (adres.ToLower().Contains("mailto:"))
-                    throw;
+                {
+                    MyError.Pokaz(Bledy.Inne.BladOtwarciaAdresu + link.Text, MyInfoDialog.Teksty.NapisyOk.ZamknijOkno);
+                    return;
+                }
                 MyError.Pokaz(Bledy.Inne.BladOtwarciaAdresuWww, MyInfoDialog.Teksty.NapisyOk.ZamknijOkno);
             }
         }
