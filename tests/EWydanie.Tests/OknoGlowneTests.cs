@@ -66,6 +66,9 @@ namespace EWydanie.Tests
         public void ZmianaKataloguPublikacjiNaSciezkeSpozaWzorcaJestOdrzucana()
         {
             Assert.Equal("True | OknoKomunikatu Błąd " + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | False True", _program.Opcje());
+            // A relative path has no drive to check the free space on: the same error, no crash.
+            Assert.Equal("True | OknoKomunikatu Błąd " + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | OknoKomunikatu Błąd "
+                + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | False True", _program.Opcje("biblioteka-nowa"));
         }
 
         [Fact]
@@ -260,15 +263,15 @@ namespace EWydanie.Tests
                     + string.Join(" ", przyZamknieciu == "", glowne.IsDisposed, File.Exists(Ustawienia.PlikBazaEWydaniePelnaSciezka));
             }
 
-            public string Opcje()
+            public string Opcje(string nowy = null)
             {
                 using (var glowne = BezStartu())
                 {
                     Kliknij(glowne, "programSubMenuUstawienia", o => DialogResult.Cancel);
-                    var opcje = Application.OpenForms.OfType<OknoOpcje>().Single();
+                    using var opcje = Application.OpenForms.OfType<OknoOpcje>().Single();
                     var katalog = opcje.Controls.Find("tbKatalogPublikacji", true)[0];
                     string wynik = (katalog.Text == Ustawienia.LokalizacjaPublikacji) + " | ";
-                    katalog.Text = _biblioteka + "-nowa";
+                    katalog.Text = nowy ?? _biblioteka + "-nowa";
                     wynik += Odpowiadaj(o => DialogResult.OK, ((Button)opcje.Controls.Find("btnZatwierdz", true)[0]).PerformClick) + " | ";
                     return wynik + string.Join(" ", Directory.Exists(katalog.Text), opcje.Visible);
                 }

@@ -52,9 +52,8 @@ namespace EWydanie.Okna
             try
             {
                 long freeSpaceNaDysku;
-                // GetPathRoot of a relative path yields an empty root, which makes the DriveInfo
-                // constructor throw ArgumentException; only IOException is caught here, so that
-                // escapes to the caller.
+                // An empty or relative path has no root, so GetPathRoot or the DriveInfo
+                // constructor throws ArgumentException, which is shown below as a bad path.
                 string pathRoot = Path.GetPathRoot(katalogDocelowy);
                 DriveInfo driveInfo = new DriveInfo(pathRoot);
                 freeSpaceNaDysku = (long)0;
@@ -81,6 +80,11 @@ namespace EWydanie.Okna
                 IOException oException = oException1;
                 MyError.Pokaz(Bledy.Inne.BladSprawdzeniaWyboruKataloguNaPrzestrzenDyskowa, oException.Message, Teksty.NapisyOk.ZamknijAplikacje);
                 flag = false;
+            }
+            catch (ArgumentException)
+            {
+                flag = false;
+                MyError.Pokaz(Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia);
             }
             return flag;
         }
