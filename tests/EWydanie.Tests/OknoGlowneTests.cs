@@ -337,26 +337,26 @@ namespace EWydanie.Tests
                 return string.Join(" ", Odpowiadaj(o => DialogResult.Yes, glowne.Close), glowne.IsDisposed, Directory.Exists(wypakowana));
             }
 
-            internal static Produkt Wydanie()
+            internal static Produkt Wydanie(string id = "d1")
             {
                 return new Produkt
                 {
-                    Id = "d1", IdProdukt = 9, IdProduktRodzic = 2, Rok = 2021, IdTyp = 1, NumerWRoku = 4, NumerCalkowity = 41, IloscStron = 1,
+                    Id = id, IdProdukt = 9, IdProduktRodzic = 2, Rok = 2021, IdTyp = 1, NumerWRoku = 4, NumerCalkowity = 41, IloscStron = 1,
                     DataWydania = new DateTime(2021, 3, 4), Nazwa = "N", NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "", MiniaturaNieaktywna = ""
                 };
             }
 
             /// <summary>J8 as the issues shelf asks for it: what was shown, book opened, in library, history status, download left over.</summary>
-            public string Pobierz()
+            public string Pobierz(string id = "d1")
             {
                 using (var glowne = BezStartu())
                 {
                     var koniec = DateTime.Now.AddMinutes(1);
                     string pokazane = Odpowiadaj(o => o is OknoListaPublikacji && DateTime.Now < koniec ? DialogResult.None : DialogResult.OK,
-                        () => glowne.OtworzOknoPobieraniaPublikacji(Wydanie()));
+                        () => glowne.OtworzOknoPobieraniaPublikacji(Wydanie(id)));
                     var ksiazka = glowne.ActiveMdiChild as OknoKsiazka;
-                    return pokazane + " | " + string.Join(" ", ksiazka == null ? "" : ksiazka.Produkt.Id, Publikacja.JestPlikPublikacji(Wydanie()),
-                        Produkt.PobierzProduktZBazy("d1")?.StatusPobrania, Directory.GetFiles(Ustawienia.SciezkaTymczasowa, "*_d1*").Any());
+                    return pokazane + " | " + string.Join(" ", ksiazka == null ? "" : ksiazka.Produkt.Id, Publikacja.JestPlikPublikacji(Wydanie(id)),
+                        Produkt.PobierzProduktZBazy(id)?.StatusPobrania, Directory.GetFiles(Ustawienia.SciezkaTymczasowa, "*_" + id + "*").Any());
                 }
             }
 

@@ -559,7 +559,18 @@ namespace EWydanie.Okna
             // The flag is cleared before unpacking. If another item is queued,
             // OdswiezPanelPublikacje sets it again before the next download.
             mozliwoscPobraniaNowejPublikacji = false;
-            RozpakujPublikacje(panelPostep, otworzPublikacje, pobieranyPlik);
+            // This handler runs on a pool thread, where an exception would end the program, so a
+            // failed unpack or repack is shown like a failed download.
+            try
+            {
+                RozpakujPublikacje(panelPostep, otworzPublikacje, pobieranyPlik);
+            }
+            catch (Exception ex)
+            {
+                MyError.Pokaz("Pobieranie nie powiodło się", ex.Message, "Błąd");
+                ZamknijFormularz(this);
+                return;
+            }
 
             // Items are processed one at a time. Each completion starts the next download, and
             // only after the last one is the issue opened.
