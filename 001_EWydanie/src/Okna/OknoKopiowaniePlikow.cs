@@ -83,12 +83,14 @@ namespace EWydanie.Okna
 
         private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed copy ends as a cancelled one, so the caller removes the partial target and
+            // keeps the source.
             if (e.Error != null)
             {
                 MyInfoDialog.MyInformacja.Pokaz("", e.Error.Message, "");
-                return;
+                DialogResult = DialogResult.Cancel;
             }
-            if (e.Cancelled)
+            else if (e.Cancelled)
             {
                 label1.Text = "";
                 DialogResult = DialogResult.Cancel;
