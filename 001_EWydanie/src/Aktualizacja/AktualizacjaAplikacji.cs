@@ -216,7 +216,9 @@ namespace EWydanie.Aktualizacja
 
               string extension = Path.GetExtension(url.LocalPath);
 
-              WebResponse webResponse = WebRequest.Create(url).GetResponse();
+              // The response, its stream and the output file are closed on every way out of this
+              // block, so a cancelled or failed download leaves no open handle and no locked file.
+              using WebResponse webResponse = WebRequest.Create(url).GetResponse();
 
               int totalBytes = 0;
 
@@ -262,11 +264,11 @@ namespace EWydanie.Aktualizacja
                   }
               }
 
-              Stream inputStream = webResponse.GetResponseStream();
+              using Stream inputStream = webResponse.GetResponseStream();
 
               int bytesToRead = 0;
               byte[] buffer = new byte[8192];
-              FileStream outStream = new FileStream(fpath, FileMode.CreateNew);
+              using FileStream outStream = new FileStream(fpath, FileMode.CreateNew);
 
               while (true)
               {

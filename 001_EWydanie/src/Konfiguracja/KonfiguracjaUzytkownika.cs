@@ -30,7 +30,7 @@ namespace EWydanie.Konfiguracja
             else
             {
                 XmlSerializer reader = new XmlSerializer(typeof(KonfiguracjaUzytkownika));
-                StreamReader file = new StreamReader(sciezka);
+                using StreamReader file = new StreamReader(sciezka);
                 KonfiguracjaUzytkownika overview = (KonfiguracjaUzytkownika)reader.Deserialize(file);
                 file.Close();
                 return overview;

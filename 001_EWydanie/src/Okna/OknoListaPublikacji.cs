@@ -642,7 +642,7 @@ namespace EWydanie.Okna
                     if (!Directory.Exists(katalogOkladek))
                         Directory.CreateDirectory(katalogOkladek);
 
-                    Image zdjecie = SzyfrowanieDeszyfrowanie.DeszyfrujZdjecie(sciezkaDoMiniatury, SzyfrowanieDeszyfrowanie.getPasswordSzyfrowanie());
+                    using Image zdjecie = SzyfrowanieDeszyfrowanie.DeszyfrujZdjecie(sciezkaDoMiniatury, SzyfrowanieDeszyfrowanie.getPasswordSzyfrowanie());
                     string katalogPubikacjiMiniatura = Klasy.Mechanizmy.PobierzSciezkePlikuOkladki(produktZTempa);
 
                     zdjecie.Save(katalogPubikacjiMiniatura);
