@@ -66,6 +66,9 @@ namespace EWydanie.Tests
         public void ZmianaKataloguPublikacjiNaSciezkeSpozaWzorcaJestOdrzucana()
         {
             Assert.Equal("True | OknoKomunikatu Błąd " + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | False True", _program.Opcje());
+            // A relative path has no drive to check the free space on: the same error, no crash.
+            Assert.Equal("True | OknoKomunikatu Błąd " + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | OknoKomunikatu Błąd "
+                + Bledy.Inne.TytulSciezkaKopiowaniaMusiBycOstatniScieznia + " | False True", _program.Opcje("biblioteka-nowa"));
         }
 
         [Fact]
@@ -77,7 +80,8 @@ namespace EWydanie.Tests
         [Fact]
         public void OknoOProgramiePokazujeWersjeProgramuIZamykaSie()
         {
-            Assert.Equal("OknoAbout O programie | Wersja 1.1.0.2", _program.OProgramie());
+            // The e-mail link with no mail client here shows an error.
+            Assert.Equal("OknoKomunikatu Błąd " + Bledy.Inne.BladOtwarciaAdresu + "kontakt@wydawca.example | OknoAbout O programie | Wersja 1.1.0.2", _program.OProgramie());
         }
 
         [Fact]
@@ -216,15 +220,22 @@ namespace EWydanie.Tests
                     return Kliknij(glowne, pozycja, o => odpowiedz);
             }
 
-            /// <summary>The about window's version label, read once the window shows (after its Load).</summary>
+            /// <summary>The about window's version label, read once the window shows (after its Load); then its e-mail link is clicked.</summary>
             public string OProgramie()
             {
                 string wersja = null;
+                int link = 0;
                 using (var glowne = BezStartu())
                     return Kliknij(glowne, "programSubMenuInformacjeOProgramie", o =>
                     {
+                        if (!(o is OknoAbout))
+                            return DialogResult.OK;
                         wersja = o.Controls.Find("etykietaWersja", true)[0].Text;
-                        return o.Visible ? DialogResult.Cancel : DialogResult.None;
+                        var kontakt = (LinkLabel)o.Controls.Find("linkKontakt", true)[0];
+                        if (o.Visible && link++ == 0)
+                            o.BeginInvoke(new Action(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(kontakt, new object[] { new LinkLabelLinkClickedEventArgs(kontakt.Links[0]) })));
+                        return link > 1 && !Application.OpenForms.OfType<Form>().Any(f => f.Modal && f != o) ? DialogResult.Cancel : DialogResult.None;
                     }) + " | " + wersja;
             }
 
@@ -252,15 +263,15 @@ namespace EWydanie.Tests
                     + string.Join(" ", przyZamknieciu == "", glowne.IsDisposed, File.Exists(Ustawienia.PlikBazaEWydaniePelnaSciezka));
             }
 
-            public string Opcje()
+            public string Opcje(string nowy = null)
             {
                 using (var glowne = BezStartu())
                 {
                     Kliknij(glowne, "programSubMenuUstawienia", o => DialogResult.Cancel);
-                    var opcje = Application.OpenForms.OfType<OknoOpcje>().Single();
+                    using var opcje = Application.OpenForms.OfType<OknoOpcje>().Single();
                     var katalog = opcje.Controls.Find("tbKatalogPublikacji", true)[0];
                     string wynik = (katalog.Text == Ustawienia.LokalizacjaPublikacji) + " | ";
-                    katalog.Text = _biblioteka + "-nowa";
+                    katalog.Text = nowy ?? _biblioteka + "-nowa";
                     wynik += Odpowiadaj(o => DialogResult.OK, ((Button)opcje.Controls.Find("btnZatwierdz", true)[0]).PerformClick) + " | ";
                     return wynik + string.Join(" ", Directory.Exists(katalog.Text), opcje.Visible);
                 }
@@ -326,26 +337,26 @@ namespace EWydanie.Tests
                 return string.Join(" ", Odpowiadaj(o => DialogResult.Yes, glowne.Close), glowne.IsDisposed, Directory.Exists(wypakowana));
             }
 
-            internal static Produkt Wydanie()
+            internal static Produkt Wydanie(string id = "d1")
             {
                 return new Produkt
                 {
-                    Id = "d1", IdProdukt = 9, IdProduktRodzic = 2, Rok = 2021, IdTyp = 1, NumerWRoku = 4, NumerCalkowity = 41, IloscStron = 1,
+                    Id = id, IdProdukt = 9, IdProduktRodzic = 2, Rok = 2021, IdTyp = 1, NumerWRoku = 4, NumerCalkowity = 41, IloscStron = 1,
                     DataWydania = new DateTime(2021, 3, 4), Nazwa = "N", NazwaSkrocona = "", PrzedrostekDopelniacza = "", NazwaGrupy = "", Miniatura = "", MiniaturaNieaktywna = ""
                 };
             }
 
             /// <summary>J8 as the issues shelf asks for it: what was shown, book opened, in library, history status, download left over.</summary>
-            public string Pobierz()
+            public string Pobierz(string id = "d1")
             {
                 using (var glowne = BezStartu())
                 {
                     var koniec = DateTime.Now.AddMinutes(1);
                     string pokazane = Odpowiadaj(o => o is OknoListaPublikacji && DateTime.Now < koniec ? DialogResult.None : DialogResult.OK,
-                        () => glowne.OtworzOknoPobieraniaPublikacji(Wydanie()));
+                        () => glowne.OtworzOknoPobieraniaPublikacji(Wydanie(id)));
                     var ksiazka = glowne.ActiveMdiChild as OknoKsiazka;
-                    return pokazane + " | " + string.Join(" ", ksiazka == null ? "" : ksiazka.Produkt.Id, Publikacja.JestPlikPublikacji(Wydanie()),
-                        Produkt.PobierzProduktZBazy("d1")?.StatusPobrania, Directory.GetFiles(Ustawienia.SciezkaTymczasowa, "*_d1*").Any());
+                    return pokazane + " | " + string.Join(" ", ksiazka == null ? "" : ksiazka.Produkt.Id, Publikacja.JestPlikPublikacji(Wydanie(id)),
+                        Produkt.PobierzProduktZBazy(id)?.StatusPobrania, Directory.GetFiles(Ustawienia.SciezkaTymczasowa, "*_" + id + "*").Any());
                 }
             }
 
