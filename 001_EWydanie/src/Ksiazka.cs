@@ -160,7 +160,15 @@ namespace EWydanie
                             // to the control has to be marshalled to the UI thread.
                             fTask = new Thread(new ThreadStart(delegate
                             {
-                                ws.WyswietlOkladkeZWs(Produkt, pictureBoxOkladka, true, pobracOkladke);
+                                // A cover that cannot be fetched or stored leaves the tile as it
+                                // is; an error escaping this thread would end the program.
+                                try
+                                {
+                                    ws.WyswietlOkladkeZWs(Produkt, pictureBoxOkladka, true, pobracOkladke);
+                                }
+                                catch (Exception)
+                                {
+                                }
                             }));
                             // Background so that a still-running download does not keep the
                             // process alive after the window closes.
